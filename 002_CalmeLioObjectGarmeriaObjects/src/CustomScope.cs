@@ -1,0 +1,58 @@
+namespace CalmeLio.Object.Garmeria.Objects
+{
+    using System;
+    using System.Collections.Generic;
+    using SoftwareHouse.CrossFire.Common.DataServiceLayer;
+    using SoftwareHouse.CrossFire.Common.VideoObjects;
+
+    /// <summary>
+    /// Sync filter for the generic VideoServer and VideoCamera tables, keyed on the ClassType
+    /// column of each row.
+    /// </summary>
+    internal class CustomScope : ISyncCustomProvisioningDefiner
+    {
+        private const string swhMASStateImageFilter = "[side].ClassType = '{0}'";
+
+        public string CustomFilterClause(Type currentType, string defaultFilter)
+        {
+            string str = defaultFilter;
+            string format = string.Empty;
+            // Only the two types in SupportedTypes get a ClassType condition. Any other type
+            // leaves the condition empty.
+            if (currentType == typeof(VideoServer))
+            {
+                format = string.Format("[side].ClassType = '{0}'", typeof(GarmeriaServer).FullName);
+            }
+            if (currentType == typeof(VideoCamera))
+            {
+                format = string.Format("[side].ClassType = '{0}'", typeof(GarmeriaCamera).FullName);
+            }
+            // With a default filter, rows of the matching Garmeria class are excluded from it.
+            // With no default filter, the returned clause matches only those Garmeria rows.
+            str = string.IsNullOrEmpty(defaultFilter) ? format : string.Format("({0}) AND NOT {1}", defaultFilter, format);
+            return str;
+        }
+
+        public string[] CustomFilterProperties(Type currentType, string[] defaultFilterProperties)
+        {
+            List<string> list = new List<string>(defaultFilterProperties);
+            // ClassType is added because the clause above reads it.
+            list.Add("ClassType");
+            return list.ToArray();
+        }
+
+        public string[] CustomSyncProperties(Type currentType, string[] defaultSyncProperties)
+        {
+            return defaultSyncProperties;
+        }
+
+        public Type[] SupportedTypes
+        {
+            get
+            {
+                Type[] typeArray = new Type[] { typeof(VideoServer), typeof(VideoCamera) };
+                return typeArray;
+            }
+        }
+    }
+}
