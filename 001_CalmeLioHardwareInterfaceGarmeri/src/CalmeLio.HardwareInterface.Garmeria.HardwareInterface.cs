@@ -143,7 +143,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             }            
         }
 
-        public void ServerConnect(VideoServer videoServerObj)
+        public override void ServerConnect(VideoServer videoServerObj)
         {
             try
             {
@@ -171,7 +171,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             }
         }
 
-        public void ServerDisconnect(VideoServer videoServerObj)
+        public override void ServerDisconnect(VideoServer videoServerObj)
         {
             try
             {

@@ -17,6 +17,8 @@ using CalmeLio.Object.Garmeria.Objects;
 
 namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
 {
+    using Object = System.Object;
+
     /// <summary>
     /// This is the in-memory registry entry for one camera. Instances are reached through the
     /// static maps, and the event handlers keep those maps in step with the camera objects on the

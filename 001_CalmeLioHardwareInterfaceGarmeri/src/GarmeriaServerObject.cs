@@ -16,6 +16,8 @@ using SoftwareHouse.CrossFire.Server.VideoServerComponent;
 
 namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
 {
+    using Object = System.Object;
+
     /// <summary>
     /// Wraps one GarmeriaServer record and keeps a process-wide registry of these wrappers, keyed
     /// by the record's ObjectID, so that change and delete callbacks can find the live wrapper.

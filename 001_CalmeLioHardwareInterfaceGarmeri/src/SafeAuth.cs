@@ -2,7 +2,7 @@ using System;
 using System.Security.Cryptography;
 using System.Text;
 using System.Xml;
-using static SoftwareHouse.CrossFire.Server.VideoServerComponent.ServerComponent;
+using static CalmeLio.HardwareInterface.Garmeria.HardwareInterface.ServerComponent;
 
 namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
 {

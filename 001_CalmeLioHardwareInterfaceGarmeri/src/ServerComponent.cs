@@ -19,7 +19,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
         /// <summary>
         /// To log in event viewer.
         /// </summary>
-        internal static ErrorLogger ErrorHandler;
+        internal static readonly ErrorLogger ErrorHandler = new ErrorLogger();
         
         /// <summary>
         /// To have a trace switch to use or not this particular driver

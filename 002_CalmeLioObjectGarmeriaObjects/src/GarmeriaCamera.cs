@@ -183,7 +183,7 @@ namespace CalmeLio.Object.Garmeria.Objects
             }
             set
             {
-                this["CameraType"] = value;
+                this["CameraType"] = (int)value;
             }
         }               
 
