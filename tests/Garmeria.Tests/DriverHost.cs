@@ -3,6 +3,7 @@ namespace Garmeria.Tests
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;
+    using System.Linq;
     using System.Net;
     using System.Net.Sockets;
     using System.Threading;
@@ -11,6 +12,7 @@ namespace Garmeria.Tests
     using GarmeriaNvr;
     using SoftwareHouse.CrossFire.Common.ClientInterfaceLayer;
     using SoftwareHouse.CrossFire.Common.Core;
+    using SoftwareHouse.CrossFire.Common.Objects;
 
     /// <summary>
     /// The host's part for one test: a Garmeria NVR stand-in on a free loopback port, the objects
@@ -24,13 +26,13 @@ namespace Garmeria.Tests
 
         private readonly List<ObjectKey> _created = new List<ObjectKey>();
 
-        public DriverHost()
+        public DriverHost(int keepAliveSeconds = 1)
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             Port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            Nvr = new Nvr(Port, User, Password, 1);
+            Nvr = new Nvr(Port, User, Password, keepAliveSeconds);
             Nvr.Start();
             Driver = new ServerComponent();
         }
@@ -61,15 +63,48 @@ namespace Garmeria.Tests
             return server;
         }
 
-        public GarmeriaCamera AddCamera(GarmeriaServer server, string name)
+        public GarmeriaCamera AddCamera(GarmeriaServer server, string name, bool enabled = true)
         {
             GarmeriaCamera camera = (GarmeriaCamera)Data.CreateObject(typeof(GarmeriaCamera));
             camera.Name = name;
             camera.ServerID = server.ObjectID;
-            camera.Enabled = true;
+            camera.Enabled = enabled;
             Data.PersistObject(camera, null);
             _created.Add(camera.ObjectKey);
             return camera;
+        }
+
+        /// <summary>
+        /// Gives the camera a "VideoCameraAlarm" action item with the value on a schedule.
+        /// </summary>
+        public void AddAlarmItem(GarmeriaCamera camera, string value, bool scheduleActive)
+        {
+            ScheduleItem schedule = new ScheduleItem { Active = scheduleActive };
+            Data.PersistObject(schedule, null);
+            ActionItem item = new ActionItem { ParentKey = camera.ObjectKey, PropertyName = "VideoCameraAlarm", PropertyValue = value, ScheduleID = schedule.ObjectID };
+            Data.PersistObject(item, null);
+            _created.Add(item.ObjectKey);
+            _created.Add(schedule.ObjectKey);
+        }
+
+        /// <summary>
+        /// Starts the driver and waits until it has connected to the NVR.
+        /// </summary>
+        public void Start()
+        {
+            Driver.Connect();
+            if (!WaitFor(() => Nvr.OpenStreams > 0))
+            {
+                throw new TimeoutException("The driver opened no event stream.");
+            }
+        }
+
+        /// <summary>
+        /// The journal entries that name the object.
+        /// </summary>
+        public static string[] Journal(string name)
+        {
+            return Data.JournalEntries.Where(e => e.Contains(" " + name + " ")).ToArray();
         }
 
         public static T Read<T>(T stored) where T : DataServiceObject
