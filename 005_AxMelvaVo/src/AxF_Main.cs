@@ -308,6 +308,17 @@ namespace AxMelvaVo
 			get { if (ocx == null) throw new AxHost.InvalidActiveXStateException("LanguageID", AxHost.ActiveXInvokeKind.PropertyGet); return (string)ocx.LanguageID ; }
 			set { if (ocx == null) throw new AxHost.InvalidActiveXStateException("LanguageID", AxHost.ActiveXInvokeKind.PropertySet); ocx.LanguageID = value ; }
 		}
+		/// <summary>
+		/// Language of the control's text as the control's language number, the value the camera
+		/// viewer picks from the regional culture.
+		/// </summary>
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		[DispId(233)]
+		public virtual int Language
+		{
+			get { if (ocx == null) throw new AxHost.InvalidActiveXStateException("Language", AxHost.ActiveXInvokeKind.PropertyGet); return (int)ocx.Language ; }
+			set { if (ocx == null) throw new AxHost.InvalidActiveXStateException("Language", AxHost.ActiveXInvokeKind.PropertySet); ocx.Language = value ; }
+		}
 		
 		 
 		public event System.EventHandler OnActivate; 

@@ -40,9 +40,16 @@ namespace MelvaVo
     public class F_MainClass : IF_Main, F_Main, MelvaVo.IF_MainEvents_Event
     {
         // Methods
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(-512)]
-        [return: MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")]
-        public virtual extern IFontDisp get_Font();
+        /// <summary>
+        /// Font of the control's text, read through the get accessor of dispatch id -512.
+        /// </summary>
+        [DispId(-512)]
+        public virtual extern IFontDisp Font
+        {
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(-512)]
+            [return: MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")]
+            get;
+        }
         /// <summary>
         /// All three Font accessors share one dispatch id, so they act on the same property: get,
         /// put by value, and put by reference.
@@ -54,6 +61,430 @@ namespace MelvaVo
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(-512)]
         public virtual extern void set_Font([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")] ref IFontDisp Value);
+
+        // Properties
+        /// <summary>
+        /// Whether the control is shown.
+        /// </summary>
+        [DispId(201)]
+        public virtual extern bool Visible
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(201)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(201)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control shows scroll bars when its content does not fit.
+        /// </summary>
+        [DispId(202)]
+        public virtual extern bool AutoScroll
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(202)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(202)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control sizes itself to its content.
+        /// </summary>
+        [DispId(203)]
+        public virtual extern bool AutoSize
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(203)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(203)]
+            set;
+        }
+        /// <summary>
+        /// Border drawn around the control.
+        /// </summary>
+        [DispId(204)]
+        public virtual extern TxActiveFormBorderStyle AxBorderStyle
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(204)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(204)]
+            set;
+        }
+        /// <summary>
+        /// Caption text of the control.
+        /// </summary>
+        [DispId(-518)]
+        public virtual extern string Caption
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(-518)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(-518)]
+            set;
+        }
+        /// <summary>
+        /// Background colour as an OLE colour value.
+        /// </summary>
+        [DispId(-501), ComAliasName("stdole.OLE_COLOR")]
+        public virtual extern uint Color
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(-501)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(-501)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control sees key presses before its child windows.
+        /// </summary>
+        [DispId(205)]
+        public virtual extern bool KeyPreview
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(205)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(205)]
+            set;
+        }
+        /// <summary>
+        /// Screen resolution the control scales its layout by.
+        /// </summary>
+        [DispId(206)]
+        public virtual extern int PixelsPerInch
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(206)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(206)]
+            set;
+        }
+        /// <summary>
+        /// How the control is scaled when printed.
+        /// </summary>
+        [DispId(207)]
+        public virtual extern TxPrintScale PrintScale
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(207)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(207)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control scales to PixelsPerInch.
+        /// </summary>
+        [DispId(208)]
+        public virtual extern bool Scaled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(208)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(208)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control is the active form; reported by the control.
+        /// </summary>
+        [DispId(209)]
+        public virtual extern bool Active
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(209)]
+            get;
+        }
+        /// <summary>
+        /// Whether the control accepts dropped items.
+        /// </summary>
+        [DispId(210)]
+        public virtual extern bool DropTarget
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(210)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(210)]
+            set;
+        }
+        /// <summary>
+        /// Help file the control opens.
+        /// </summary>
+        [DispId(211)]
+        public virtual extern string HelpFile
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(211)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(211)]
+            set;
+        }
+        /// <summary>
+        /// How the control's pop-up windows are owned.
+        /// </summary>
+        [DispId(212)]
+        public virtual extern TxPopupMode PopupMode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(212)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(212)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control snaps to the screen edges.
+        /// </summary>
+        [DispId(213)]
+        public virtual extern bool ScreenSnap
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(213)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(213)]
+            set;
+        }
+        /// <summary>
+        /// Distance in pixels at which ScreenSnap takes effect.
+        /// </summary>
+        [DispId(214)]
+        public virtual extern int SnapBuffer
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(214)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(214)]
+            set;
+        }
+        /// <summary>
+        /// Whether other windows can dock on the control.
+        /// </summary>
+        [DispId(215)]
+        public virtual extern bool DockSite
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(215)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(215)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control paints through an off-screen buffer.
+        /// </summary>
+        [DispId(216)]
+        public virtual extern bool DoubleBuffered
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(216)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(216)]
+            set;
+        }
+        /// <summary>
+        /// Whether child alignment is suspended; reported by the control.
+        /// </summary>
+        [DispId(217)]
+        public virtual extern bool AlignDisabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(217)]
+            get;
+        }
+        /// <summary>
+        /// Whether the mouse is over the control; reported by the control.
+        /// </summary>
+        [DispId(218)]
+        public virtual extern bool MouseInClient
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(218)]
+            get;
+        }
+        /// <summary>
+        /// Number of visible windows docked on the control.
+        /// </summary>
+        [DispId(219)]
+        public virtual extern int VisibleDockClientCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(219)]
+            get;
+        }
+        /// <summary>
+        /// Whether docking goes through the control's dock manager.
+        /// </summary>
+        [DispId(220)]
+        public virtual extern bool UseDockManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(220)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(220)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control takes user input.
+        /// </summary>
+        [DispId(-514)]
+        public virtual extern bool Enabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(-514)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(-514)]
+            set;
+        }
+        /// <summary>
+        /// Left edge last set explicitly; reported by the control.
+        /// </summary>
+        [DispId(221)]
+        public virtual extern int ExplicitLeft
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(221)]
+            get;
+        }
+        /// <summary>
+        /// Top edge last set explicitly; reported by the control.
+        /// </summary>
+        [DispId(222)]
+        public virtual extern int ExplicitTop
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(222)]
+            get;
+        }
+        /// <summary>
+        /// Width last set explicitly; reported by the control.
+        /// </summary>
+        [DispId(223)]
+        public virtual extern int ExplicitWidth
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(223)]
+            get;
+        }
+        /// <summary>
+        /// Height last set explicitly; reported by the control.
+        /// </summary>
+        [DispId(224)]
+        public virtual extern int ExplicitHeight
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(224)]
+            get;
+        }
+        /// <summary>
+        /// Whether alignment keeps the control's margins.
+        /// </summary>
+        [DispId(225)]
+        public virtual extern bool AlignWithMargins
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(225)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(225)]
+            set;
+        }
+        /// <summary>
+        /// Database connection the control loads recordings through.
+        /// </summary>
+        [DispId(226)]
+        public virtual extern string ConnectionString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(226)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(226)]
+            set;
+        }
+        /// <summary>
+        /// Cameras the control loads for playback, as "NA:name,SV:server".
+        /// </summary>
+        [DispId(228)]
+        public virtual extern string AutoLoadCameras
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(228)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(228)]
+            set;
+        }
+        /// <summary>
+        /// Start of the playback range.
+        /// </summary>
+        [DispId(229)]
+        public virtual extern DateTime PlaybackInitialDateTime
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(229)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(229)]
+            set;
+        }
+        /// <summary>
+        /// End of the playback range.
+        /// </summary>
+        [DispId(230)]
+        public virtual extern DateTime PlaybackFinalDateTime
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(230)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(230)]
+            set;
+        }
+        /// <summary>
+        /// Screen layout the control plays back in.
+        /// </summary>
+        [DispId(231)]
+        public virtual extern int ScreenStyleID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(231)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(231)]
+            set;
+        }
+        /// <summary>
+        /// Folder of the control's player files.
+        /// </summary>
+        [DispId(232)]
+        public virtual extern string PlayerDir
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(232)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(232)]
+            set;
+        }
+        /// <summary>
+        /// Language of the control's text, as a language code.
+        /// </summary>
+        [DispId(227)]
+        public virtual extern string LanguageID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(227)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(227)]
+            set;
+        }
+        /// <summary>
+        /// Language of the control's text, as the control's language number.
+        /// </summary>
+        [DispId(233)]
+        public virtual extern int Language
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(233)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(233)]
+            set;
+        }
+
+        // Events
+        /// <summary>
+        /// Raised when the control becomes the active form.
+        /// </summary>
+        public virtual extern event IF_MainEvents_OnActivateEventHandler OnActivate;
+        /// <summary>
+        /// Raised when the control is clicked.
+        /// </summary>
+        public virtual extern event IF_MainEvents_OnClickEventHandler OnClick;
+        /// <summary>
+        /// Raised when the control's form is created.
+        /// </summary>
+        public virtual extern event IF_MainEvents_OnCreateEventHandler OnCreate;
+        /// <summary>
+        /// Raised when the control is double-clicked.
+        /// </summary>
+        public virtual extern event IF_MainEvents_OnDblClickEventHandler OnDblClick;
+        /// <summary>
+        /// Raised when the control's form is destroyed.
+        /// </summary>
+        public virtual extern event IF_MainEvents_OnDestroyEventHandler OnDestroy;
+        /// <summary>
+        /// Raised when the control stops being the active form.
+        /// </summary>
+        public virtual extern event IF_MainEvents_OnDeactivateEventHandler OnDeactivate;
+        /// <summary>
+        /// Raised when a key is pressed on the control; the handler may change the key.
+        /// </summary>
+        public virtual extern event IF_MainEvents_OnKeyPressEventHandler OnKeyPress;
+        /// <summary>
+        /// Raised when the mouse enters the control.
+        /// </summary>
+        public virtual extern event IF_MainEvents_OnMouseEnterEventHandler OnMouseEnter;
+        /// <summary>
+        /// Raised when the mouse leaves the control.
+        /// </summary>
+        public virtual extern event IF_MainEvents_OnMouseLeaveEventHandler OnMouseLeave;
+        /// <summary>
+        /// Raised when the control paints itself.
+        /// </summary>
+        public virtual extern event IF_MainEvents_OnPaintEventHandler OnPaint;
     }
 
     /// <summary>
@@ -64,9 +495,16 @@ namespace MelvaVo
     public interface IF_Main
     {
         // Methods
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(-512)]
-        [return: MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")]
-        IFontDisp get_Font();
+        /// <summary>
+        /// Font of the control's text, read through the get accessor of dispatch id -512.
+        /// </summary>
+        [DispId(-512)]
+        IFontDisp Font
+        {
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(-512)]
+            [return: MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")]
+            get;
+        }
         /// <summary>
         /// let_Font and set_Font write the same property; they differ only in passing the font by
         /// value or by reference.
@@ -75,6 +513,397 @@ namespace MelvaVo
         void let_Font([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")] IFontDisp Value);
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(-512)]
         void set_Font([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")] ref IFontDisp Value);
+
+        // Properties
+        /// <summary>
+        /// Whether the control is shown.
+        /// </summary>
+        [DispId(201)]
+        bool Visible
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(201)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(201)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control shows scroll bars when its content does not fit.
+        /// </summary>
+        [DispId(202)]
+        bool AutoScroll
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(202)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(202)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control sizes itself to its content.
+        /// </summary>
+        [DispId(203)]
+        bool AutoSize
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(203)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(203)]
+            set;
+        }
+        /// <summary>
+        /// Border drawn around the control.
+        /// </summary>
+        [DispId(204)]
+        TxActiveFormBorderStyle AxBorderStyle
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(204)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(204)]
+            set;
+        }
+        /// <summary>
+        /// Caption text of the control.
+        /// </summary>
+        [DispId(-518)]
+        string Caption
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(-518)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(-518)]
+            set;
+        }
+        /// <summary>
+        /// Background colour as an OLE colour value.
+        /// </summary>
+        [DispId(-501), ComAliasName("stdole.OLE_COLOR")]
+        uint Color
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(-501)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(-501)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control sees key presses before its child windows.
+        /// </summary>
+        [DispId(205)]
+        bool KeyPreview
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(205)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(205)]
+            set;
+        }
+        /// <summary>
+        /// Screen resolution the control scales its layout by.
+        /// </summary>
+        [DispId(206)]
+        int PixelsPerInch
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(206)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(206)]
+            set;
+        }
+        /// <summary>
+        /// How the control is scaled when printed.
+        /// </summary>
+        [DispId(207)]
+        TxPrintScale PrintScale
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(207)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(207)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control scales to PixelsPerInch.
+        /// </summary>
+        [DispId(208)]
+        bool Scaled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(208)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(208)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control is the active form; reported by the control.
+        /// </summary>
+        [DispId(209)]
+        bool Active
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(209)]
+            get;
+        }
+        /// <summary>
+        /// Whether the control accepts dropped items.
+        /// </summary>
+        [DispId(210)]
+        bool DropTarget
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(210)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(210)]
+            set;
+        }
+        /// <summary>
+        /// Help file the control opens.
+        /// </summary>
+        [DispId(211)]
+        string HelpFile
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(211)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(211)]
+            set;
+        }
+        /// <summary>
+        /// How the control's pop-up windows are owned.
+        /// </summary>
+        [DispId(212)]
+        TxPopupMode PopupMode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(212)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(212)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control snaps to the screen edges.
+        /// </summary>
+        [DispId(213)]
+        bool ScreenSnap
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(213)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(213)]
+            set;
+        }
+        /// <summary>
+        /// Distance in pixels at which ScreenSnap takes effect.
+        /// </summary>
+        [DispId(214)]
+        int SnapBuffer
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(214)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(214)]
+            set;
+        }
+        /// <summary>
+        /// Whether other windows can dock on the control.
+        /// </summary>
+        [DispId(215)]
+        bool DockSite
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(215)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(215)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control paints through an off-screen buffer.
+        /// </summary>
+        [DispId(216)]
+        bool DoubleBuffered
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(216)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(216)]
+            set;
+        }
+        /// <summary>
+        /// Whether child alignment is suspended; reported by the control.
+        /// </summary>
+        [DispId(217)]
+        bool AlignDisabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(217)]
+            get;
+        }
+        /// <summary>
+        /// Whether the mouse is over the control; reported by the control.
+        /// </summary>
+        [DispId(218)]
+        bool MouseInClient
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(218)]
+            get;
+        }
+        /// <summary>
+        /// Number of visible windows docked on the control.
+        /// </summary>
+        [DispId(219)]
+        int VisibleDockClientCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(219)]
+            get;
+        }
+        /// <summary>
+        /// Whether docking goes through the control's dock manager.
+        /// </summary>
+        [DispId(220)]
+        bool UseDockManager
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(220)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(220)]
+            set;
+        }
+        /// <summary>
+        /// Whether the control takes user input.
+        /// </summary>
+        [DispId(-514)]
+        bool Enabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(-514)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(-514)]
+            set;
+        }
+        /// <summary>
+        /// Left edge last set explicitly; reported by the control.
+        /// </summary>
+        [DispId(221)]
+        int ExplicitLeft
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(221)]
+            get;
+        }
+        /// <summary>
+        /// Top edge last set explicitly; reported by the control.
+        /// </summary>
+        [DispId(222)]
+        int ExplicitTop
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(222)]
+            get;
+        }
+        /// <summary>
+        /// Width last set explicitly; reported by the control.
+        /// </summary>
+        [DispId(223)]
+        int ExplicitWidth
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(223)]
+            get;
+        }
+        /// <summary>
+        /// Height last set explicitly; reported by the control.
+        /// </summary>
+        [DispId(224)]
+        int ExplicitHeight
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(224)]
+            get;
+        }
+        /// <summary>
+        /// Whether alignment keeps the control's margins.
+        /// </summary>
+        [DispId(225)]
+        bool AlignWithMargins
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(225)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(225)]
+            set;
+        }
+        /// <summary>
+        /// Database connection the control loads recordings through.
+        /// </summary>
+        [DispId(226)]
+        string ConnectionString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(226)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(226)]
+            set;
+        }
+        /// <summary>
+        /// Cameras the control loads for playback, as "NA:name,SV:server".
+        /// </summary>
+        [DispId(228)]
+        string AutoLoadCameras
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(228)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(228)]
+            set;
+        }
+        /// <summary>
+        /// Start of the playback range.
+        /// </summary>
+        [DispId(229)]
+        DateTime PlaybackInitialDateTime
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(229)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(229)]
+            set;
+        }
+        /// <summary>
+        /// End of the playback range.
+        /// </summary>
+        [DispId(230)]
+        DateTime PlaybackFinalDateTime
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(230)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(230)]
+            set;
+        }
+        /// <summary>
+        /// Screen layout the control plays back in.
+        /// </summary>
+        [DispId(231)]
+        int ScreenStyleID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(231)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(231)]
+            set;
+        }
+        /// <summary>
+        /// Folder of the control's player files.
+        /// </summary>
+        [DispId(232)]
+        string PlayerDir
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(232)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(232)]
+            set;
+        }
+        /// <summary>
+        /// Language of the control's text, as a language code.
+        /// </summary>
+        [DispId(227)]
+        string LanguageID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(227)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(227)]
+            set;
+        }
+        /// <summary>
+        /// Language of the control's text, as the control's language number.
+        /// </summary>
+        [DispId(233)]
+        int Language
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(233)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(233)]
+            set;
+        }
+    }
+
+    /// <summary>
+    /// Coclass interface of the control: the default interface IF_Main with the events of
+    /// IF_MainEvents. It shares IF_Main's interface id, and creating it creates an F_MainClass.
+    /// </summary>
+    [ComImport, Guid("D161F057-0007-0002-0001-AC714E601003"), CoClass(typeof(F_MainClass))]
+    public interface F_Main : IF_Main, IF_MainEvents_Event
+    {
     }
 
     /// <summary>
@@ -109,6 +938,56 @@ namespace MelvaVo
         void OnMouseLeave();
         [DispId(210), PreserveSig, MethodImpl(MethodImplOptions.InternalCall)]
         void OnPaint();
+    }
+
+    /// <summary>
+    /// The control's events as .NET events. Adding a handler goes through
+    /// IF_MainEvents_EventProvider, which advises a sink on the control's IF_MainEvents
+    /// connection point.
+    /// </summary>
+    [ComEventInterface(typeof(IF_MainEvents), typeof(IF_MainEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface IF_MainEvents_Event
+    {
+        /// <summary>
+        /// Raised when the control becomes the active form.
+        /// </summary>
+        event IF_MainEvents_OnActivateEventHandler OnActivate;
+        /// <summary>
+        /// Raised when the control is clicked.
+        /// </summary>
+        event IF_MainEvents_OnClickEventHandler OnClick;
+        /// <summary>
+        /// Raised when the control's form is created.
+        /// </summary>
+        event IF_MainEvents_OnCreateEventHandler OnCreate;
+        /// <summary>
+        /// Raised when the control is double-clicked.
+        /// </summary>
+        event IF_MainEvents_OnDblClickEventHandler OnDblClick;
+        /// <summary>
+        /// Raised when the control's form is destroyed.
+        /// </summary>
+        event IF_MainEvents_OnDestroyEventHandler OnDestroy;
+        /// <summary>
+        /// Raised when the control stops being the active form.
+        /// </summary>
+        event IF_MainEvents_OnDeactivateEventHandler OnDeactivate;
+        /// <summary>
+        /// Raised when a key is pressed on the control; the handler may change the key.
+        /// </summary>
+        event IF_MainEvents_OnKeyPressEventHandler OnKeyPress;
+        /// <summary>
+        /// Raised when the mouse enters the control.
+        /// </summary>
+        event IF_MainEvents_OnMouseEnterEventHandler OnMouseEnter;
+        /// <summary>
+        /// Raised when the mouse leaves the control.
+        /// </summary>
+        event IF_MainEvents_OnMouseLeaveEventHandler OnMouseLeave;
+        /// <summary>
+        /// Raised when the control paints itself.
+        /// </summary>
+        event IF_MainEvents_OnPaintEventHandler OnPaint;
     }
 
     /// <summary>
@@ -1106,6 +1985,133 @@ namespace MelvaVo
                 {
                     System.Threading.Monitor.Exit(this);
                 }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Joins the add_ and remove_ methods above to the events of IF_MainEvents_Event, so adding or
+    /// removing a handler through the interface advises or unadvises a sink.
+    /// </summary>
+    internal sealed partial class IF_MainEvents_EventProvider
+    {
+        event IF_MainEvents_OnActivateEventHandler IF_MainEvents_Event.OnActivate
+        {
+            add
+            {
+                this.add_OnActivate(value);
+            }
+            remove
+            {
+                this.remove_OnActivate(value);
+            }
+        }
+
+        event IF_MainEvents_OnClickEventHandler IF_MainEvents_Event.OnClick
+        {
+            add
+            {
+                this.add_OnClick(value);
+            }
+            remove
+            {
+                this.remove_OnClick(value);
+            }
+        }
+
+        event IF_MainEvents_OnCreateEventHandler IF_MainEvents_Event.OnCreate
+        {
+            add
+            {
+                this.add_OnCreate(value);
+            }
+            remove
+            {
+                this.remove_OnCreate(value);
+            }
+        }
+
+        event IF_MainEvents_OnDblClickEventHandler IF_MainEvents_Event.OnDblClick
+        {
+            add
+            {
+                this.add_OnDblClick(value);
+            }
+            remove
+            {
+                this.remove_OnDblClick(value);
+            }
+        }
+
+        event IF_MainEvents_OnDestroyEventHandler IF_MainEvents_Event.OnDestroy
+        {
+            add
+            {
+                this.add_OnDestroy(value);
+            }
+            remove
+            {
+                this.remove_OnDestroy(value);
+            }
+        }
+
+        event IF_MainEvents_OnDeactivateEventHandler IF_MainEvents_Event.OnDeactivate
+        {
+            add
+            {
+                this.add_OnDeactivate(value);
+            }
+            remove
+            {
+                this.remove_OnDeactivate(value);
+            }
+        }
+
+        event IF_MainEvents_OnKeyPressEventHandler IF_MainEvents_Event.OnKeyPress
+        {
+            add
+            {
+                this.add_OnKeyPress(value);
+            }
+            remove
+            {
+                this.remove_OnKeyPress(value);
+            }
+        }
+
+        event IF_MainEvents_OnMouseEnterEventHandler IF_MainEvents_Event.OnMouseEnter
+        {
+            add
+            {
+                this.add_OnMouseEnter(value);
+            }
+            remove
+            {
+                this.remove_OnMouseEnter(value);
+            }
+        }
+
+        event IF_MainEvents_OnMouseLeaveEventHandler IF_MainEvents_Event.OnMouseLeave
+        {
+            add
+            {
+                this.add_OnMouseLeave(value);
+            }
+            remove
+            {
+                this.remove_OnMouseLeave(value);
+            }
+        }
+
+        event IF_MainEvents_OnPaintEventHandler IF_MainEvents_Event.OnPaint
+        {
+            add
+            {
+                this.add_OnPaint(value);
+            }
+            remove
+            {
+                this.remove_OnPaint(value);
             }
         }
     }

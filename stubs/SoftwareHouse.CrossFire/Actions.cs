@@ -44,3 +44,16 @@ namespace SoftwareHouse.CrossFire.Common.Actions
         public string ConfigurationType { get; set; }
     }
 }
+
+namespace SoftwareHouse.CrossFire.Common.Interfaces
+{
+    using SoftwareHouse.CrossFire.Common.Actions;
+
+    /// <summary>
+    /// The configuration of an action: the action it sets up.
+    /// </summary>
+    public interface IActionConfiguration
+    {
+        SetProperty ActionObject { get; }
+    }
+}

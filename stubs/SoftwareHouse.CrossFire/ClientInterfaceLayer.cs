@@ -13,6 +13,7 @@ namespace SoftwareHouse.CrossFire.Common.ClientInterfaceLayer
     using SoftwareHouse.CrossFire.Common.Core;
     using SoftwareHouse.CrossFire.Common.DataServiceLayer;
     using SoftwareHouse.CrossFire.Common.Objects;
+    using SoftwareHouse.CrossFire.Common.Shared;
 
     /// <summary>
     /// What a deletion callback receives as its sender.
@@ -242,6 +243,19 @@ namespace SoftwareHouse.CrossFire.Common.ClientInterfaceLayer
             return Read(stored, loadContainer);
         }
 
+        /// <summary>
+        /// The object of the type with the ObjectID, its container loaded.
+        /// </summary>
+        public object FindObject(Type type, int objectID)
+        {
+            return FindObject(type, objectID, true);
+        }
+
+        public object FindObject(Type type, int objectID, bool loadContainer)
+        {
+            return FindObject(new ObjectKey(type, objectID), loadContainer);
+        }
+
         public object FindObject(Type type, string filter, object[] parameters, bool loadContainer)
         {
             DataServiceObject stored = Matching(type, filter, parameters).FirstOrDefault();
@@ -251,9 +265,9 @@ namespace SoftwareHouse.CrossFire.Common.ClientInterfaceLayer
         /// <summary>
         /// The objects of the type (derived types included) that meet a "Property=?" filter.
         /// </summary>
-        public object FindCollection(Type type, string filter, object[] parameters)
+        public object FindCollection(Type type, string filter, params object[] parameters)
         {
-            return new DataServiceCollection(Matching(type, filter, parameters).Select(o => Read(o, false)).ToList());
+            return new DataServiceCollection(Matching(type, filter, parameters).Select(o => Read(o, false)).Cast<object>().ToList());
         }
 
         /// <summary>
@@ -302,9 +316,17 @@ namespace SoftwareHouse.CrossFire.Common.ClientInterfaceLayer
             DataServiceObject copy = Copy(stored);
             if (loadContainer)
             {
+                ChildCollectionAttribute children = (ChildCollectionAttribute)stored.GetType().GetCustomAttributes(typeof(ChildCollectionAttribute), true).FirstOrDefault();
+                List<DataServiceObject> all;
                 lock (_lock)
                 {
-                    foreach (ActionItem item in _objects.Values.OfType<ActionItem>().Where(a => stored.ObjectKey.Equals(a.ParentKey)).OrderBy(a => a.ObjectID))
+                    all = _objects.Values.OrderBy(o => o.ObjectID).ToList();
+                }
+                foreach (DataServiceObject item in all)
+                {
+                    ActionItem action = item as ActionItem;
+                    if ((action != null && stored.ObjectKey.Equals(action.ParentKey))
+                        || (children != null && item.GetType().FullName == children.ChildType && Equals(item[children.ChildProperty], stored[children.ParentProperty])))
                     {
                         copy.Container.Add(Copy(item));
                     }
@@ -409,33 +431,6 @@ namespace SoftwareHouse.CrossFire.Common.ClientInterfaceLayer
                 return value is string ? Enum.Parse(target, (string)value) : Enum.ToObject(target, Convert.ToInt32(value, CultureInfo.InvariantCulture));
             }
             return Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
-        }
-
-        private sealed class DataServiceCollection : IDataServiceCollection
-        {
-            private readonly List<DataServiceObject> _items;
-
-            public DataServiceCollection(List<DataServiceObject> items)
-            {
-                _items = items;
-            }
-
-            public int Count
-            {
-                get { return _items.Count; }
-            }
-
-            public object this[int index]
-            {
-                get { return LoadContainerOnEnumeration ? Instance.FindObject(_items[index].ObjectKey, true) ?? _items[index] : _items[index]; }
-            }
-
-            public bool LoadContainerOnEnumeration { get; set; }
-
-            public void Dispose()
-            {
-                _items.Clear();
-            }
         }
     }
 }

@@ -45,15 +45,6 @@ namespace SoftwareHouse.CrossFire.Common.Core
     }
 
     /// <summary>
-    /// Whether an object is stored yet.
-    /// </summary>
-    public enum ObjectState
-    {
-        New,
-        Existing
-    }
-
-    /// <summary>
     /// Base of every stored object: its values are kept by property name.
     /// </summary>
     [Serializable]
@@ -80,6 +71,14 @@ namespace SoftwareHouse.CrossFire.Common.Core
                     _values[propertyName] = value;
                 }
             }
+        }
+
+        /// <summary>
+        /// The object's values by property name.
+        /// </summary>
+        public DataServiceObject Property
+        {
+            get { return this; }
         }
 
         public int ObjectID

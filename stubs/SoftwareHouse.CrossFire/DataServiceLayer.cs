@@ -3,8 +3,19 @@
 namespace SoftwareHouse.CrossFire.Common.DataServiceLayer
 {
     using System;
+    using System.Collections.Generic;
     using System.Data;
+    using SoftwareHouse.CrossFire.Common.ClientInterfaceLayer;
     using SoftwareHouse.CrossFire.Common.Core;
+
+    /// <summary>
+    /// Whether an object is stored yet.
+    /// </summary>
+    public enum ObjectState
+    {
+        New,
+        Existing
+    }
 
     public interface IDataServiceObject
     {
@@ -29,6 +40,44 @@ namespace SoftwareHouse.CrossFire.Common.DataServiceLayer
         string[] CustomSyncProperties(Type currentType, string[] defaultSyncProperties);
 
         Type[] SupportedTypes { get; }
+    }
+
+    /// <summary>
+    /// The objects a query found.
+    /// </summary>
+    public class DataServiceCollection : IDataServiceCollection
+    {
+        private readonly List<object> _items;
+
+        public DataServiceCollection(List<object> items)
+        {
+            _items = items;
+        }
+
+        public int Count
+        {
+            get { return _items.Count; }
+        }
+
+        /// <summary>
+        /// The object at the index, read again with its container when LoadContainerOnEnumeration
+        /// is set.
+        /// </summary>
+        public object this[int index]
+        {
+            get
+            {
+                DataServiceObject item = (DataServiceObject)_items[index];
+                return LoadContainerOnEnumeration ? ClientServerConnection.Instance.FindObject(item.ObjectKey, true) ?? item : item;
+            }
+        }
+
+        public bool LoadContainerOnEnumeration { get; set; }
+
+        public void Dispose()
+        {
+            _items.Clear();
+        }
     }
 
     [Serializable]

@@ -17,6 +17,14 @@ namespace SoftwareHouse.CrossFire.Common.Objects
     [Serializable]
     public class TimeZone : DataServiceObject
     {
+        /// <summary>
+        /// The system time zone ID of this zone.
+        /// </summary>
+        public string StandardName
+        {
+            get { return (string)this["StandardName"]; }
+            set { this["StandardName"] = value; }
+        }
     }
 
     /// <summary>
@@ -367,6 +375,21 @@ namespace SoftwareHouse.CrossFire.Common.Shared
     [AttributeUsage(AttributeTargets.Class)]
     public class ChildCollectionAttribute : Attribute
     {
-        public ChildCollectionAttribute(string childType, string parentProperty, string childProperty) { }
+        /// <summary>
+        /// The children are the objects of the class childType whose childProperty holds this
+        /// object's parentProperty.
+        /// </summary>
+        public ChildCollectionAttribute(string childType, string parentProperty, string childProperty)
+        {
+            ChildType = childType;
+            ParentProperty = parentProperty;
+            ChildProperty = childProperty;
+        }
+
+        public string ChildType { get; private set; }
+
+        public string ParentProperty { get; private set; }
+
+        public string ChildProperty { get; private set; }
     }
 }

@@ -4,21 +4,65 @@
 namespace SoftwareHouse.CrossFire.Common.VideoObjects
 {
     using System;
+    using SoftwareHouse.CrossFire.Common.ClientInterfaceLayer;
     using SoftwareHouse.CrossFire.Common.Core;
+    using SoftwareHouse.CrossFire.Common.DataServiceLayer;
     using SoftwareHouse.CrossFire.Common.VideoObjectDefinitions;
 
-    public enum VideoCameraType
+    /// <summary>
+    /// What a client reads of a video server.
+    /// </summary>
+    public interface IVideoServer
     {
-        Video = 0,
-        Fixed = 1,
-        PTZ = 2
+        string Name { get; }
+
+        bool Template { get; }
+
+        string IPAddress { get; }
+
+        int LivePort { get; }
+
+        string UserID { get; }
+
+        string DecodedPassword { get; }
+    }
+
+    /// <summary>
+    /// Checks of a video server's address.
+    /// </summary>
+    public static class Validation
+    {
+        /// <summary>
+        /// True for an IPv4 address in dotted form.
+        /// </summary>
+        public static bool VerifyIPAddress(string address)
+        {
+            System.Net.IPAddress parsed;
+            return address != null && address.Split('.').Length == 4 && System.Net.IPAddress.TryParse(address, out parsed);
+        }
+
+        /// <summary>
+        /// True when no other video server holds the address.
+        /// </summary>
+        public static bool VerifyIPAddressUnique(string address, int objectID)
+        {
+            IDataServiceCollection servers = (IDataServiceCollection)ClientServerConnection.Instance.FindCollection(typeof(VideoServer), "IPAddress=?", address);
+            for (int index = 0; index < servers.Count; index++)
+            {
+                if (((VideoServer)servers[index]).ObjectID != objectID)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
     }
 
     /// <summary>
     /// Base of a video server (NVR) object.
     /// </summary>
     [Serializable]
-    public abstract class VideoServer : DataServiceObject
+    public abstract class VideoServer : DataServiceObject, IVideoServer
     {
         public abstract string Description { get; set; }
 
@@ -118,6 +162,24 @@ namespace SoftwareHouse.CrossFire.Common.VideoObjects
             set { this["Videoloss"] = value; }
         }
 
+        public VideoCameraType CameraType
+        {
+            get { return this["CameraType"] == null ? VideoCameraType.Video : (VideoCameraType)Convert.ToInt32(this["CameraType"]); }
+            set { this["CameraType"] = (int)value; }
+        }
+
+        public int Number
+        {
+            get { return this["Number"] == null ? 0 : (int)this["Number"]; }
+            set { this["Number"] = value; }
+        }
+
+        public string IPAddress
+        {
+            get { return (string)this["IPAddress"]; }
+            set { this["IPAddress"] = value; }
+        }
+
         public int ServerID
         {
             get { return this["ServerID"] == null ? 0 : (int)this["ServerID"]; }
@@ -146,6 +208,13 @@ namespace SoftwareHouse.CrossFire.Common.VideoObjects
 
 namespace SoftwareHouse.CrossFire.Common.VideoObjectDefinitions
 {
+    public enum VideoCameraType
+    {
+        Video = 0,
+        Fixed = 1,
+        PTZ = 2
+    }
+
     public enum VideoProtocolType
     {
         None = 0,
