@@ -11,7 +11,7 @@ namespace AxWelriLix {
     
     [DesignTimeVisibleAttribute(true), ToolboxItemAttribute(true)]
     [AxHost.ClsidAttribute("{d161f057-0007-0002-0001-ac714e603002}")]
-    public class AwelriLix : AxHost {
+    public partial class AwelriLix : AxHost {
         
         private IDigiLiveCore ocx;
         
@@ -147,7 +147,7 @@ namespace AxWelriLix {
             get {
                 if (((this.ocx != null) 
                             && this.PropsValid())) {
-                    return GetFontFromIFont(this.ocx.Font);
+                    return GetFontFromIFont(this.ocx.get_Font());
                 }
                 else {
                     return base.Font;

@@ -16,6 +16,83 @@ namespace WelriLix
 	public interface IDigiLiveCore
 	{
 		/// <summary>
+		/// Whether the control is visible. The wrapper exposes it as CtlVisible, apart from
+		/// Control.Visible.
+		/// </summary>
+		[DispId(201)]
+		bool Visible
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Whether the control's form scrolls its content automatically.
+		/// </summary>
+		[DispId(202)]
+		bool AutoScroll
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Whether the control's form sizes itself to its content. The wrapper exposes it as
+		/// CtlAutoSize.
+		/// </summary>
+		[DispId(203)]
+		bool AutoSize
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Border style of the control's form.
+		/// </summary>
+		[DispId(204)]
+		TxActiveFormBorderStyle AxBorderStyle
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Caption text. DispId -518 is the standard caption property id.
+		/// </summary>
+		[DispId(-518)]
+		string Caption
+		{
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Back colour as an OLE_COLOR value; the wrapper converts it to and from
+		/// System.Drawing.Color. DispId -501 is the standard back-colour property id.
+		/// </summary>
+		[DispId(-501)]
+		uint Color
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
 		/// DispId -512 is the standard font property id. The getter and both setters share it
 		/// because they are the get, put and putref accessors of one property.
 		/// </summary>
@@ -44,6 +121,280 @@ namespace WelriLix
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]
 		void set_Font([In] [MarshalAs(UnmanagedType.Interface)] [ComAliasName("stdole.IFontDisp")] ref global::stdole.IFontDisp Value);
+
+		/// <summary>
+		/// Whether the control's form sees key presses before its focused element.
+		/// </summary>
+		[DispId(205)]
+		bool KeyPreview
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Pixel density the control's form is laid out for.
+		/// </summary>
+		[DispId(206)]
+		int PixelsPerInch
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// How the control's form is scaled when printed.
+		/// </summary>
+		[DispId(207)]
+		TxPrintScale PrintScale
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Whether the control's form scales itself to PixelsPerInch.
+		/// </summary>
+		[DispId(208)]
+		bool Scaled
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Whether the control's form is active. Read-only.
+		/// </summary>
+		[DispId(209)]
+		bool Active
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		/// <summary>
+		/// Whether the control's form accepts dropped items.
+		/// </summary>
+		[DispId(210)]
+		bool DropTarget
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Help file of the control's form.
+		/// </summary>
+		[DispId(211)]
+		string HelpFile
+		{
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Popup mode of the control's form.
+		/// </summary>
+		[DispId(212)]
+		TxPopupMode PopupMode
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Whether the control's form snaps to the screen edges.
+		/// </summary>
+		[DispId(213)]
+		bool ScreenSnap
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Distance in pixels within which ScreenSnap applies.
+		/// </summary>
+		[DispId(214)]
+		int SnapBuffer
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Whether other windows may dock on the control's form.
+		/// </summary>
+		[DispId(215)]
+		bool DockSite
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Whether the control's form paints through an off-screen buffer.
+		/// </summary>
+		[DispId(216)]
+		bool DoubleBuffered
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Whether alignment of the form's children is suspended. Read-only.
+		/// </summary>
+		[DispId(217)]
+		bool AlignDisabled
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		/// <summary>
+		/// Whether the mouse pointer is over the control's form. Read-only.
+		/// </summary>
+		[DispId(218)]
+		bool MouseInClient
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		/// <summary>
+		/// Number of visible windows docked on the control's form. Read-only.
+		/// </summary>
+		[DispId(219)]
+		int VisibleDockClientCount
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		/// <summary>
+		/// Whether the form takes DoubleBuffered from its parent.
+		/// </summary>
+		[DispId(220)]
+		bool ParentDoubleBuffered
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Whether docking on the form goes through a dock manager.
+		/// </summary>
+		[DispId(221)]
+		bool UseDockManager
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Whether the control takes input. DispId -514 is the standard enabled property id.
+		/// </summary>
+		[DispId(-514)]
+		bool Enabled
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Left edge as last set explicitly, not as laid out. Read-only.
+		/// </summary>
+		[DispId(222)]
+		int ExplicitLeft
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		/// <summary>
+		/// Top edge as last set explicitly, not as laid out. Read-only.
+		/// </summary>
+		[DispId(223)]
+		int ExplicitTop
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		/// <summary>
+		/// Width as last set explicitly, not as laid out. Read-only.
+		/// </summary>
+		[DispId(224)]
+		int ExplicitWidth
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		/// <summary>
+		/// Height as last set explicitly, not as laid out. Read-only.
+		/// </summary>
+		[DispId(225)]
+		int ExplicitHeight
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		/// <summary>
+		/// Whether the form keeps its margins when aligned.
+		/// </summary>
+		[DispId(226)]
+		bool AlignWithMargins
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Whether the form takes its custom hint from its parent.
+		/// </summary>
+		[DispId(227)]
+		bool ParentCustomHint
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
 
 		/// <summary>
 		/// PreserveSig returns the native result directly, with no conversion of a failing HRESULT
@@ -79,7 +430,7 @@ namespace WelriLix
 
 		[DispId(233)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-		bool GetScreenView([In] int ScreenStyleID, [In] int Index, out TxScreenView ScreenView);
+		bool GetScreenView([In] int ScreenStyleID, [In] int Index, ref TxScreenView ScreenView);
 
 		[DispId(234)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -106,9 +457,33 @@ namespace WelriLix
 		bool GetMatrixObject([In] int Index, out TxMatrixObject MatrixObject);
 
 		/// <summary>
-		/// The declaration order skips DispId 240, 241 and several others, and a few ids appear out
-		/// of sequence. Dispatch ids and vtable position are independent, so do not renumber or
-		/// sort by id.
+		/// Index of the selected spot of the camera matrix.
+		/// </summary>
+		[DispId(240)]
+		int MatrixSelectedIndex
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// Screen style id of the camera matrix layout. The client sets it before adding
+		/// its camera with MatrixAddObject.
+		/// </summary>
+		[DispId(241)]
+		int MatrixScreenStyle
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		/// <summary>
+		/// A few ids appear out of sequence (269 before 268, 248 near 300). Dispatch ids and vtable
+		/// position are independent, so do not renumber or sort by id.
 		/// </summary>
 		[DispId(242)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -272,6 +647,18 @@ namespace WelriLix
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		bool SetConfig([In] int Config, [In] [MarshalAs(UnmanagedType.Struct)] object Value);
 
+		/// <summary>
+		/// Whether several PTZ commands may run at the same time.
+		/// </summary>
+		[DispId(276)]
+		bool PTZSimultaneous
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
 		[DispId(277)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void SetContextMenus([In] int ObjectType, [In] int Menus);
@@ -346,6 +733,20 @@ namespace WelriLix
 		[return: MarshalAs(UnmanagedType.BStr)]
 		string GetMatrixMainScreenViewData();
 
+		/// <summary>
+		/// Language of the control's texts.
+		/// </summary>
+		[DispId(294)]
+		string LanguageID
+		{
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
 		[DispId(295)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		bool SetCameraPrivacyMode([In] int Index, [In] bool PrivacyMode);
@@ -353,6 +754,18 @@ namespace WelriLix
 		[DispId(296)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		bool GetCameraPrivacyMode([In] int Index);
+
+		/// <summary>
+		/// Whether the user may select spots of the camera matrix.
+		/// </summary>
+		[DispId(297)]
+		bool MatrixSelectable
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
 
 		/// <summary>
 		/// DispId 248 sits among ids near 300, away from its numeric neighbours. Its position here
@@ -363,12 +776,12 @@ namespace WelriLix
 		int GetCameraMediaProfilesCount([In] int Index);
 
 		/// <summary>
-		/// The profile name is returned through an out BStr. Use it only when the call returns
-		/// true.
+		/// The profile name is returned through a by-reference BStr. Use it only when the call
+		/// returns true.
 		/// </summary>
 		[DispId(298)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-		bool GetCameraMediaProfileName([In] int Index, [In] int ProfileIndex, [MarshalAs(UnmanagedType.BStr)] out string ProfileName);
+		bool GetCameraMediaProfileName([In] int Index, [In] int ProfileIndex, [MarshalAs(UnmanagedType.BStr)] ref string ProfileName);
 
 		[DispId(299)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -386,5 +799,75 @@ namespace WelriLix
 		[DispId(302)]
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		bool StopLocalRecording([In] int Index);
+
+		/// <summary>
+		/// The features the connected user may use on saved views (save, delete). The
+		/// struct is returned by value under PreserveSig.
+		/// This member and the eight after it are the ones the wrapper's view methods
+		/// (AwelriLix.3.cs) call; no caller states their DispIds, so they follow 302 in order.
+		/// </summary>
+		[DispId(303)]
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		TxUserFeatures GetUserFeatures();
+
+		/// <summary>
+		/// Deletes the saved view of this name under the screen style; false on failure.
+		/// </summary>
+		[DispId(304)]
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		bool MatrixDeleteView([In] int ScreenStyle, [In] [MarshalAs(UnmanagedType.BStr)] string Name);
+
+		/// <summary>
+		/// Layout data of the view the matrix shows, as MatrixSaveView takes it.
+		/// </summary>
+		[DispId(305)]
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		string GetMatrixCurrentViewData();
+
+		/// <summary>
+		/// Shows the saved view of this name in the matrix.
+		/// </summary>
+		[DispId(306)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void MatrixLoadView([In] [MarshalAs(UnmanagedType.BStr)] string ViewName);
+
+		/// <summary>
+		/// Saves Data as a view named Name; returns the control's int status.
+		/// </summary>
+		[DispId(307)]
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		int MatrixSaveView([In] [MarshalAs(UnmanagedType.BStr)] string Name, [In] [MarshalAs(UnmanagedType.BStr)] string Data, [In] int SaveType);
+
+		/// <summary>
+		/// Lets the user select matrix spots, or not. The camera editor and viewer turn it
+		/// off for their single camera.
+		/// </summary>
+		[DispId(308)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void SetMatrixSelectable([In] bool Selectable);
+
+		/// <summary>
+		/// Name of the view the matrix shows.
+		/// </summary>
+		[DispId(309)]
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		string GetMatrixCurrentViewName();
+
+		/// <summary>
+		/// Number of saved user views of the screen style; the bound for GetUserView.
+		/// </summary>
+		[DispId(310)]
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		int GetUserViewCount([In] int ScreenStyleID);
+
+		/// <summary>
+		/// Fills UserView with a saved user view of the screen style. Read it only when the
+		/// call returns true.
+		/// </summary>
+		[DispId(311)]
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		bool GetUserView([In] int ScreenStyleID, [In] int Index, out TxUserView UserView);
 	}
 }

@@ -1739,7 +1739,7 @@ namespace WelriLix
         {
             // This runs before SuppressFinalize. If it throws, the object stays registered for
             // finalization.
-            Finalize();
+            ReleaseSinks();
             // Suppressing finalization after the explicit call keeps the finalizer from running
             // Finalize a second time for this object.
             System.GC.SuppressFinalize(this);

@@ -1,12 +1,14 @@
 // Stand-in for the CrossFire host's part (the host program is not rebuilt): keeps servers and
 // cameras in the stand-in data service, starts the Garmeria driver service with Connect(), passes
-// on the calls the host makes from typed commands, prints journal entries and property changes,
-// and calls Shutdown() on quit.
+// on the calls the host makes from typed commands (the driver's hooks, property changes, deletion,
+// an object's client edit window and the acknowledge action), prints journal entries and property
+// changes, and calls Shutdown() on quit.
 namespace CrossFireHost
 {
     using System;
     using System.Globalization;
     using System.Linq;
+    using CalmeLio.Client.Garmeria.ClientComponent;
     using CalmeLio.HardwareInterface.Garmeria.HardwareInterface;
     using CalmeLio.Object.Garmeria.Objects;
     using SoftwareHouse.CrossFire.Common.ClientInterfaceLayer;
@@ -18,10 +20,12 @@ namespace CrossFireHost
     public static class Program
     {
         private const string Help = "Commands: server NAME ADDRESS PORT USER PASSWORD | camera SERVER NAME | set server|camera NAME PROPERTY VALUE"
-            + " | delete server|camera NAME | alarmitem CAMERA VALUE | poll SERVER | preset CAMERA N | record CAMERA PREALARMSECONDS | endrecord CAMERA | quit";
+            + " | delete server|camera NAME | alarmitem CAMERA VALUE | poll SERVER | preset CAMERA N | record CAMERA PREALARMSECONDS | endrecord CAMERA"
+            + " | edit server|camera NAME | ack CAMERA | quit";
 
         private static readonly ClientServerConnection Data = ClientServerConnection.Instance;
 
+        [STAThread]
         public static int Main(string[] args)
         {
             string[] classes = { typeof(GarmeriaServer).FullName, typeof(GarmeriaCamera).FullName };
@@ -32,6 +36,8 @@ namespace CrossFireHost
                     Console.WriteLine("Changed " + ((DataServiceObject)sender).Name + ": " + change.Property + " " + change.OldValue + " -> " + change.NewValue);
                 }
             });
+            SoftwareHouse.CrossFire.Common.Objects.TimeZone zone = new SoftwareHouse.CrossFire.Common.Objects.TimeZone { Name = "UTC", StandardName = "UTC" };
+            Data.PersistObject(zone, null);
             ServerComponent driver = new ServerComponent();
             driver.Connect();
             Console.WriteLine("Driver started, heartbeat " + driver.Heartbeat());
@@ -69,6 +75,7 @@ namespace CrossFireHost
                     server.RemotePort = int.Parse(words[3], CultureInfo.InvariantCulture);
                     server.UserID = words[4];
                     server.DecodedPassword = words[5];
+                    server.TimeZoneID = Data.FindObject(typeof(SoftwareHouse.CrossFire.Common.Objects.TimeZone), "Name=?", new object[] { "UTC" }, false) is DataServiceObject utc ? utc.ObjectID : 0;
                     server.Enabled = true;
                     Data.PersistObject(server, null);
                     Console.WriteLine("Server " + server.Name + " is " + server.ObjectID);
@@ -110,6 +117,13 @@ namespace CrossFireHost
                     break;
                 case "endrecord/2":
                     driver.VideoPorcessor.EndCameraRecord(Find<GarmeriaCamera>(words[1]));
+                    break;
+                case "edit/3":
+                    EditWindow.Open((DataServiceObject)Data.FindObject(Find(words[1], words[2]).ObjectKey, true));
+                    break;
+                case "ack/2":
+                    GarmeriaResetInput acknowledge = new GarmeriaResetInput { Target = Find<GarmeriaCamera>(words[1]).ObjectKey };
+                    Console.WriteLine(acknowledge.Name + " " + words[1] + ": " + acknowledge.Execute(EventArgs.Empty));
                     break;
                 default:
                     Console.WriteLine(Help);

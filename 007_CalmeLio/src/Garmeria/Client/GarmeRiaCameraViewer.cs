@@ -22,7 +22,6 @@ using XLIVECONTROLSLib;
 using SoftwareHouse.CrossFire.Common.DataServiceLayer;
 using SoftwareHouse.CrossFire.Common.Objects;
 using CalmeLio.Object.Garmeria.Objects;
-using DigiVideoCommon;
 
 namespace Garmeria.Client
 {
