@@ -68,22 +68,39 @@ namespace CrossFireHost
             }
         }
 
-        private void Save()
+        /// <summary>
+        /// Lets the edit control check the object; unless it cancels, the edited values are
+        /// written into the object, which is stored, and the control is told. True when saved.
+        /// </summary>
+        public bool Save()
         {
             _edited.Name = _name.Text;
             _edited.GetType().GetProperty("Enabled").SetValue(_edited, _enabled.Checked, null);
             SaveObjectEventArgs args = new SaveObjectEventArgs(SaveOption.Save);
-            ValidateChildren();
             ((IClientComponentControlEvents)_editor).Saving(this, args);
             if (args.CancelArgs.Cancel)
             {
                 Console.WriteLine("Save of " + _edited.Name + " cancelled");
-                return;
+                return false;
             }
+            WriteValues(_editor);
             ClientServerConnection.Instance.PersistObject(_edited, null);
             Console.WriteLine("Saved " + _edited.Name);
             ((IClientComponentControlEvents)_editor).Saved(this, args);
             Close();
+            return true;
+        }
+
+        private static void WriteValues(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                foreach (Binding binding in control.DataBindings)
+                {
+                    binding.WriteValue();
+                }
+                WriteValues(control);
+            }
         }
     }
 }
