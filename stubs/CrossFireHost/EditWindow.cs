@@ -55,16 +55,14 @@ namespace CrossFireHost
             PropertyInfo editUI = component.GetProperties().First(p => p.IsDefined(typeof(ClientComponentEditUIAttribute), false));
             Control editor = (Control)editUI.GetValue(Activator.CreateInstance(component), null);
             ((VideoControlBase)editor).DataObject = edited;
+            if (Type.GetType("Mono.Runtime") != null && HoldsActiveX(editor))
+            {
+                Console.WriteLine("The " + editor.GetType().Name + " holds an ActiveX control, which cannot be shown on Mono");
+                return;
+            }
             using (EditWindow window = new EditWindow(edited, editor))
             {
-                try
-                {
-                    window.ShowDialog();
-                }
-                catch (NotSupportedException ex)
-                {
-                    Console.WriteLine("The " + editor.GetType().Name + " cannot be shown on this platform: " + ex.Message);
-                }
+                window.ShowDialog();
             }
         }
 
@@ -89,6 +87,11 @@ namespace CrossFireHost
             ((IClientComponentControlEvents)_editor).Saved(this, args);
             Close();
             return true;
+        }
+
+        private static bool HoldsActiveX(Control parent)
+        {
+            return parent.Controls.Cast<Control>().Any(c => c is AxHost || HoldsActiveX(c));
         }
 
         private static void WriteValues(Control parent)

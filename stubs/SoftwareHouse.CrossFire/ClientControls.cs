@@ -171,6 +171,8 @@ namespace SoftwareHouse.CrossFire.Client.VideoClientComponents
         {
             videoServerTabControl = generalTabControl;
             videoServerBindingSource = bindingSource;
+            videoServerErrorProvider.ContainerControl = this;
+            videoServerErrorProvider.BlinkStyle = ErrorBlinkStyle.NeverBlink;
             IPAddress.FormErrorProvider = videoServerErrorProvider;
             ipAddressLbl = AddField("IP address", IPAddress, "Text", "IPAddress");
             livePortLbl = AddField("Live port", livePortNUpdn, "Value", "LivePort");
