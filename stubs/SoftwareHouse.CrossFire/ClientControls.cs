@@ -190,13 +190,8 @@ namespace SoftwareHouse.CrossFire.Client.VideoClientComponents
             AddField("", connectServerBtn, null, null);
             AddField("", importCameraBtn, null, null);
             connectServerBtn.Click += (sender, e) => onlineCheckBox.Checked = IsUnitPresent();
-            importCameraBtn.Click += (sender, e) => ImportedCameras = GetAllCameras();
+            importCameraBtn.Click += (sender, e) => MessageBox.Show(this, GetAllCameras().Count + " cameras found");
         }
-
-        /// <summary>
-        /// The cameras the last import found.
-        /// </summary>
-        public IList<SharedVideoCamera> ImportedCameras { get; private set; }
 
         public virtual void Canceled(object sender, EventArgs args)
         {

@@ -58,15 +58,12 @@ namespace SoftwareHouse.CrossFire.Server.VideoServerComponent
     /// </summary>
     public abstract class VideoObjectProcessor
     {
+        private readonly Type _cameraType;
+
         protected VideoObjectProcessor(Type serverType, Type cameraType)
         {
-            ServerType = serverType;
-            CameraType = cameraType;
+            _cameraType = cameraType;
         }
-
-        public Type ServerType { get; private set; }
-
-        public Type CameraType { get; private set; }
 
         /// <summary>
         /// Polls the server; when the answer differs from its Online state, the server is
@@ -144,7 +141,7 @@ namespace SoftwareHouse.CrossFire.Server.VideoServerComponent
         /// </summary>
         protected void ResetCameraProperties(VideoServer server)
         {
-            IDataServiceCollection cameras = (IDataServiceCollection)ClientServerConnection.Instance.FindCollection(CameraType, "ServerID=?", new object[] { server.ObjectID });
+            IDataServiceCollection cameras = (IDataServiceCollection)ClientServerConnection.Instance.FindCollection(_cameraType, "ServerID=?", new object[] { server.ObjectID });
             for (int index = 0; index < cameras.Count; index++)
             {
                 VideoCamera camera = (VideoCamera)cameras[index];
