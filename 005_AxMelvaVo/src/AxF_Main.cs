@@ -85,7 +85,7 @@ namespace AxMelvaVo
 			// Unlike most properties here, Font and Enabled never throw when the control is
 			// absent. They fall back to the base value, so the designer and the form can read them
 			// before the control is created.
-			get { if (ocx != null && PropsValid()) return GetFontFromIFont((stdole.IFontDisp)ocx.Font); else return (System.Drawing.Font)base.Font; }
+			get { if (ocx != null && PropsValid()) return GetFontFromIFont((stdole.IFontDisp)ocx.get_Font()); else return (System.Drawing.Font)base.Font; }
 			// The IFont is built before base.Font changes, so a conversion failure leaves both the
 			// wrapper and the control unchanged. While ocx is null, only the base value is kept.
 			set { stdole.IFontDisp IFontTemp = (stdole.IFontDisp)GetIFontFromFont(value); base.Font = value; if (ocx != null) { ocx.let_Font( IFontTemp);} }

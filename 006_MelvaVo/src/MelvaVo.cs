@@ -40,16 +40,9 @@ namespace MelvaVo
     public class F_MainClass : IF_Main, F_Main, MelvaVo.IF_MainEvents_Event
     {
         // Methods
-        /// <summary>
-        /// Font of the control's text, read through the get accessor of dispatch id -512.
-        /// </summary>
-        [DispId(-512)]
-        public virtual extern IFontDisp Font
-        {
-            [MethodImpl(MethodImplOptions.InternalCall), DispId(-512)]
-            [return: MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")]
-            get;
-        }
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(-512)]
+        [return: MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")]
+        public virtual extern IFontDisp get_Font();
         /// <summary>
         /// All three Font accessors share one dispatch id, so they act on the same property: get,
         /// put by value, and put by reference.
@@ -495,16 +488,9 @@ namespace MelvaVo
     public interface IF_Main
     {
         // Methods
-        /// <summary>
-        /// Font of the control's text, read through the get accessor of dispatch id -512.
-        /// </summary>
-        [DispId(-512)]
-        IFontDisp Font
-        {
-            [MethodImpl(MethodImplOptions.InternalCall), DispId(-512)]
-            [return: MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")]
-            get;
-        }
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(-512)]
+        [return: MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")]
+        IFontDisp get_Font();
         /// <summary>
         /// let_Font and set_Font write the same property; they differ only in passing the font by
         /// value or by reference.
