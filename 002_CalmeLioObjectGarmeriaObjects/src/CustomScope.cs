@@ -27,9 +27,9 @@ namespace CalmeLio.Object.Garmeria.Objects
             {
                 format = string.Format("[side].ClassType = '{0}'", typeof(GarmeriaCamera).FullName);
             }
-            // With a default filter, rows of the matching Garmeria class are excluded from it.
-            // With no default filter, the returned clause matches only those Garmeria rows.
-            str = string.IsNullOrEmpty(defaultFilter) ? format : string.Format("({0}) AND NOT {1}", defaultFilter, format);
+            // The clause matches only the Garmeria rows, within the default filter when there is
+            // one; a type with no condition keeps the default filter as it is.
+            str = string.IsNullOrEmpty(defaultFilter) || string.IsNullOrEmpty(format) ? defaultFilter + format : string.Format("({0}) AND {1}", defaultFilter, format);
             return str;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
@@ -12,7 +13,11 @@ namespace CalmeLio.Object.Garmeria.Objects
     /// </summary>
     public class EncryptDecryptEngine
     {
-        private const string Key = "ENCRYPTION_KEY_PLACEHOLDER";
+        /// <summary>
+        /// The key is the "EncryptionKey" application setting of the program that loads this
+        /// assembly, so it is not held in the binary.
+        /// </summary>
+        private static readonly string Key = ConfigurationManager.AppSettings["EncryptionKey"];
 
         public static string Encrypt(string strEncrypt, bool isHashing)
         {

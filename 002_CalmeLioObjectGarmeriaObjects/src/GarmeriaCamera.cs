@@ -193,8 +193,7 @@ namespace CalmeLio.Object.Garmeria.Objects
         /// <param name="loadContainer"></param>
         protected override void Initialize(bool loadContainer)
         {
-            // Any exception from base initialization is caught here and not passed on to the
-            // caller.
+            // Any exception from base initialization is passed on to the caller.
             try
             {
                 base.Initialize(loadContainer);
@@ -202,6 +201,7 @@ namespace CalmeLio.Object.Garmeria.Objects
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -211,7 +211,7 @@ namespace CalmeLio.Object.Garmeria.Objects
         /// <param name="currentOperator">The operator who initiated the operation</param>
         protected override void Validate(IDataServiceObject currentOperator)
         {
-            // Any exception from base validation is caught here, so callers do not see it.
+            // Any exception from base validation is passed on, so an invalid camera is not saved.
             try
             {
 
@@ -219,6 +219,7 @@ namespace CalmeLio.Object.Garmeria.Objects
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -237,13 +238,14 @@ namespace CalmeLio.Object.Garmeria.Objects
                 // alarm and motion settings stay as they were on the target.
                 tempObject.CameraType = this.CameraType;
                 tempObject.Enabled = this.Enabled;
-                // State images are copied after the plain properties; any failure here is caught
-                // and leaves the earlier assignments in place.
+                // State images are copied after the plain properties; a failure here is passed on
+                // to the caller.
                 ObjectUtils.CopyStateImages(this, tempObject);
 
             }
             catch (Exception)
             {
+                throw;
             }
         }
         /// <summary>

@@ -51,7 +51,7 @@ namespace CalmeLio.Object.Garmeria.Objects
 
         /// <summary>
         /// DataServiceException reaches the caller. Any other failure from base.Delete is traced
-        /// and not rethrown.
+        /// and rethrown.
         /// </summary>
         protected override void Delete()
         {
@@ -66,6 +66,7 @@ namespace CalmeLio.Object.Garmeria.Objects
             catch (Exception exception2)
             {
                 Utilities.XFFormattedTrace(_traceSwitch, TraceLevel.Error, "Exception in GarmeriaServer.Delete(). Exception Details: {0}", new object[] { exception2.Message });
+                throw;
             }
         }
 

@@ -92,7 +92,8 @@ namespace Garmeria.Tests
             ISyncCustomProvisioningDefiner scope = (ISyncCustomProvisioningDefiner)Activator.CreateInstance(typeof(GarmeriaServer).Assembly.GetType("CalmeLio.Object.Garmeria.Objects.CustomScope"));
             Assert.Equal(new[] { typeof(VideoServer), typeof(VideoCamera) }, scope.SupportedTypes);
             Assert.Equal("[side].ClassType = 'CalmeLio.Object.Garmeria.Objects.GarmeriaServer'", scope.CustomFilterClause(typeof(VideoServer), null));
-            Assert.Equal("(Enabled = 1) AND NOT [side].ClassType = 'CalmeLio.Object.Garmeria.Objects.GarmeriaCamera'", scope.CustomFilterClause(typeof(VideoCamera), "Enabled = 1"));
+            Assert.Equal("(Enabled = 1) AND [side].ClassType = 'CalmeLio.Object.Garmeria.Objects.GarmeriaCamera'", scope.CustomFilterClause(typeof(VideoCamera), "Enabled = 1"));
+            Assert.Equal("Enabled = 1", scope.CustomFilterClause(typeof(GarmeriaServer), "Enabled = 1"));
             Assert.Equal(new[] { "Name", "ClassType" }, scope.CustomFilterProperties(typeof(VideoCamera), new[] { "Name" }));
         }
 
@@ -102,6 +103,7 @@ namespace Garmeria.Tests
             string secret = EncryptDecryptEngine.Encrypt("pass word", true);
             Assert.NotEqual("pass word", secret);
             Assert.Equal("pass word", EncryptDecryptEngine.Decrypt(secret, true));
+            Assert.Equal("pass word", EncryptDecryptEngine.Decrypt("jwq+f9wxhePpRgeFYvqv9Q==", true));
         }
     }
 }
