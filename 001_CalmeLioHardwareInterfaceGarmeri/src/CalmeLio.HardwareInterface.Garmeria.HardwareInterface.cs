@@ -51,8 +51,11 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             try
             {                
                 bool retVal = false;
-                Ping pingSender = new Ping();
-                PingReply reply = pingSender.Send(ipaddress);
+                PingReply reply;
+                using (Ping pingSender = new Ping())
+                {
+                    reply = pingSender.Send(ipaddress);
+                }
 
                 // Any status other than Success, including a timeout, counts as unreachable;
                 // exceptions from Send are also reported as unreachable rather than propagated.
@@ -268,6 +271,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             catch (Exception e)
             {
                 string log = string.Format(CultureInfo.CurrentCulture, "Exception: JournalLogManager.Static.Initialize(). Exception Details: {0}", e.Message);
+                Trace.WriteLine(log);
             }
         }
 
@@ -318,7 +322,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                     // is cleared so no items from an earlier entry carry over.
                     if (_journalLog == null)
                     {
-                        _journalLog = ClientServerConnection.Instance.CreateObject(typeof(GarmeriaJournalLog)) as IJournalLog;
+                        _journalLog = ClientServerConnection.Instance.CreateObject(typeof(JournalLog)) as IJournalLog;
                     }
                     else
                     {
@@ -412,6 +416,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             catch (Exception e)
             {
                 string log = string.Format(CultureInfo.CurrentCulture, "Journal.JournalManualAction got exception happened as {0} ", e.Message);
+                Trace.WriteLine(log);
             }
         }
       
@@ -427,7 +432,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                 {
                     if (_journalLog == null)
                     {
-                        _journalLog = ClientServerConnection.Instance.CreateObject(typeof(GarmeriaJournalLog)) as IJournalLog;
+                        _journalLog = ClientServerConnection.Instance.CreateObject(typeof(JournalLog)) as IJournalLog;
                     }
                     else
                     {
@@ -497,7 +502,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                 {
                     if (_journalLog == null)
                     {
-                        _journalLog = ClientServerConnection.Instance.CreateObject(typeof(GarmeriaJournalLog)) as IJournalLog;
+                        _journalLog = ClientServerConnection.Instance.CreateObject(typeof(JournalLog)) as IJournalLog;
                     }
                     else
                     {
@@ -553,34 +558,35 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             string log;
             try
             {
-                // Unlike the other API methods, this method and the server variant below do not
-                // take _lock, so concurrent calls can mix fields in the shared journal object.
-                if (_journalLog == null)
+                lock (_lock)
                 {
-                    _journalLog = ClientServerConnection.Instance.CreateObject(typeof(GarmeriaJournalLog)) as IJournalLog;
-                }
-                else
-                {
-                    _journalLog.ResetMessage();
-                }
-                #region Message properties
-                _journalLog.MessageType = JournalLogMessageTypes.NetVideoActivityJournalLog.ToString();
-                _journalLog.MessageTypeId = (int)JournalLogMessageTypes.NetVideoActivityJournalLog;
-                _journalLog.MessageUTC = DateTime.UtcNow;
-                _journalLog.MessageDateTime = DateTime.Now;
-                // A null primaryObject throws here and is caught below, so no entry is sent.
-                _journalLog.PrimaryObject = primaryObject;
-                _journalLog.PrimaryObjectName = primaryObject.Name;
-                _journalLog.AddObjectType(JournalXmlTagNetVideoActivity.CrossfireObjectType.ToString(),
-                                          primaryObject.GetType());
-                #endregion
+                    if (_journalLog == null)
+                    {
+                        _journalLog = ClientServerConnection.Instance.CreateObject(typeof(JournalLog)) as IJournalLog;
+                    }
+                    else
+                    {
+                        _journalLog.ResetMessage();
+                    }
+                    #region Message properties
+                    _journalLog.MessageType = JournalLogMessageTypes.NetVideoActivityJournalLog.ToString();
+                    _journalLog.MessageTypeId = (int)JournalLogMessageTypes.NetVideoActivityJournalLog;
+                    _journalLog.MessageUTC = DateTime.UtcNow;
+                    _journalLog.MessageDateTime = DateTime.Now;
+                    // A null primaryObject throws here and is caught below, so no entry is sent.
+                    _journalLog.PrimaryObject = primaryObject;
+                    _journalLog.PrimaryObjectName = primaryObject.Name;
+                    _journalLog.AddObjectType(JournalXmlTagNetVideoActivity.CrossfireObjectType.ToString(),
+                                              primaryObject.GetType());
+                    #endregion
 
-                // Set message code
-                _journalLog.SetMessageCode(JournalXmlTagNetVideoActivity.ActivityCode.ToString(),
-                                           code.ToString(),
-                                           (int)code);
-                e = new ObjectCreatedEventArgs(typeof(GarmeriaJournalLog), Guid.NewGuid(), "");
-                ClientServerConnection.Instance.ServiceRequest(typeof(IClientInterfaceEngine).FullName, "Notify", new object[] { _journalLog, e, true });
+                    // Set message code
+                    _journalLog.SetMessageCode(JournalXmlTagNetVideoActivity.ActivityCode.ToString(),
+                                               code.ToString(),
+                                               (int)code);
+                    e = new ObjectCreatedEventArgs(typeof(GarmeriaJournalLog), Guid.NewGuid(), "");
+                    ClientServerConnection.Instance.ServiceRequest(typeof(IClientInterfaceEngine).FullName, "Notify", new object[] { _journalLog, e, true });
+                }
             }
             catch (Exception ex)
             {
@@ -599,31 +605,34 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             string log;
             try
             {
-                if (_journalLog == null)
+                lock (_lock)
                 {
-                    _journalLog = ClientServerConnection.Instance.CreateObject(typeof(GarmeriaJournalLog)) as IJournalLog;
-                }
-                else
-                {
-                    _journalLog.ResetMessage();
-                }
-                #region Message properties
-                _journalLog.MessageType = JournalLogMessageTypes.NetVideoActivityJournalLog.ToString();
-                _journalLog.MessageTypeId = (int)JournalLogMessageTypes.NetVideoActivityJournalLog;
-                _journalLog.MessageUTC = DateTime.UtcNow;
-                _journalLog.MessageDateTime = DateTime.Now;
-                _journalLog.PrimaryObject = primaryObject;
-                _journalLog.PrimaryObjectName = primaryObject.Name;
-                _journalLog.AddObjectType(JournalXmlTagNetVideoActivity.CrossfireObjectType.ToString(),
-                                          primaryObject.GetType());
-                #endregion
+                    if (_journalLog == null)
+                    {
+                        _journalLog = ClientServerConnection.Instance.CreateObject(typeof(JournalLog)) as IJournalLog;
+                    }
+                    else
+                    {
+                        _journalLog.ResetMessage();
+                    }
+                    #region Message properties
+                    _journalLog.MessageType = JournalLogMessageTypes.NetVideoActivityJournalLog.ToString();
+                    _journalLog.MessageTypeId = (int)JournalLogMessageTypes.NetVideoActivityJournalLog;
+                    _journalLog.MessageUTC = DateTime.UtcNow;
+                    _journalLog.MessageDateTime = DateTime.Now;
+                    _journalLog.PrimaryObject = primaryObject;
+                    _journalLog.PrimaryObjectName = primaryObject.Name;
+                    _journalLog.AddObjectType(JournalXmlTagNetVideoActivity.CrossfireObjectType.ToString(),
+                                              primaryObject.GetType());
+                    #endregion
 
-                // Set message code
-                _journalLog.SetMessageCode(JournalXmlTagNetVideoActivity.ActivityCode.ToString(),
-                                           code.ToString(),
-                                           (int)code);
-                e = new ObjectCreatedEventArgs(typeof(GarmeriaJournalLog), Guid.NewGuid(), "");
-                ClientServerConnection.Instance.ServiceRequest(typeof(IClientInterfaceEngine).FullName, "Notify", new object[] { _journalLog, e, true });
+                    // Set message code
+                    _journalLog.SetMessageCode(JournalXmlTagNetVideoActivity.ActivityCode.ToString(),
+                                               code.ToString(),
+                                               (int)code);
+                    e = new ObjectCreatedEventArgs(typeof(GarmeriaJournalLog), Guid.NewGuid(), "");
+                    ClientServerConnection.Instance.ServiceRequest(typeof(IClientInterfaceEngine).FullName, "Notify", new object[] { _journalLog, e, true });
+                }
             }
             catch (Exception ex)
             {

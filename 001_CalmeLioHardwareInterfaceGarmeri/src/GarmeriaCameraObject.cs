@@ -232,11 +232,11 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                 {
                     if (_serverCameraNameMap.ContainsKey(serverID))
                         cameraObj = _serverCameraNameMap[serverID];
+                    // The array is built under the lock, while no camera can be added or renamed.
+                    // An unknown server gives an empty array, and null is returned only when an
+                    // exception is caught.
+                    return cameraObj.Values.ToArray();
                 }
-                // The array is built from the live inner dictionary outside the lock. An unknown
-                // server gives an empty array, and null is returned only when an exception is
-                // caught.
-                return cameraObj.Values.ToArray();
             }
             catch (Exception ex)
             {
@@ -310,7 +310,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             int index;
             String queryString;
             object[] queryParams;
-            IDataServiceCollection globalCollection;
+            IDataServiceCollection globalCollection = null;
             GarmeriaCamera currentObject;
 
             try
@@ -351,7 +351,6 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                             currentObject.Dispose();
                         }
                     }
-                    globalCollection.Dispose();
                 }
 
             }
@@ -360,6 +359,12 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                 String errorMessage = string.Format(CultureInfo.CurrentCulture, "Exception: GarmeriaCameraServerObject.Static.Initialize(). Exception Details:  {0} ", ex.Message);
                 Trace.WriteLine(ServerComponent.GarmeriaTraceSwitch.TraceVerbose, errorMessage);
                 ServerComponent.ErrorHandler.WriteLogEntry(errorMessage, System.Diagnostics.EventLogEntryType.Error);
+            }
+            finally
+            {
+                // Disposed on every path, an empty or failed load included.
+                if (globalCollection != null)
+                    globalCollection.Dispose();
             }
         }
 
@@ -372,9 +377,12 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
 
                 lock (_objectMap)
                 {
-                    // Only the ObjectID map is cleared; the server/camera-name map keeps its
-                    // entries after shutdown.
+                    // Both maps are cleared, so no name lookup finds a camera after shutdown.
                     _objectMap.Clear();
+                }
+                lock (_serverCameraNameMap)
+                {
+                    _serverCameraNameMap.Clear();
                 }
 
                 ClientServerConnection.Instance.UnregisterClientCallback(typeof(ObjectCreatedEventArgs), new EventHandler(GarmeriaCameraObjectCreated));

@@ -210,6 +210,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
 
         public static void Initialize()
         {
+            IDataServiceCollection garmeriaServers = null;
             try
             {
                 Trace.WriteLineIf(ServerComponent.GarmeriaTraceSwitch.TraceVerbose, string.Format(CultureInfo.InvariantCulture, "Enter: GarmeriaCameraServerObject.Static.Initialize()."));
@@ -231,7 +232,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                 // Both the filter and the loop check below skip template records. Only real server
                 // instances get wrappers.
                 object[] objFilterParams = new object[] { false };
-                IDataServiceCollection garmeriaServers = (IDataServiceCollection)
+                garmeriaServers = (IDataServiceCollection)
                     ClientServerConnection.Instance.FindCollection(typeof(GarmeriaServer), strFilter, objFilterParams);
                 if (garmeriaServers != null && garmeriaServers.Count > 0)
                 {
@@ -254,8 +255,6 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                             server = null;
                         }
                     }
-
-                    garmeriaServers = null;
                 }
 
             }
@@ -270,6 +269,10 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             finally
             {
                 _bInitializeInProgress = false;
+                if (garmeriaServers != null)
+                {
+                    garmeriaServers.Dispose();
+                }
             }
         }
 
@@ -337,13 +340,16 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                 if (server.Template == false)
                 {
 
-                    objectFound = FindObject(server.ObjectID);
-                    // Because of this lookup, the handler does nothing when it runs twice for the
-                    // same ID.
-                    if (objectFound == null)
+                    // The lookup and the creation are one step under the lock, so the handler
+                    // does nothing when it runs twice for the same ID, even at the same time.
+                    lock (_csFindObject)
                     {
-                        objectFound = new GarmeriaServerObject(server);
+                        objectFound = FindObject(server.ObjectID);
+                        if (objectFound == null)
+                        {
+                            objectFound = new GarmeriaServerObject(server);
 
+                        }
                     }
 
 
@@ -457,8 +463,12 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
 
                             }
 
-                            // A change to credentials forces a reconnect, so the new values are
-                            // used.
+                            // A change to the port or the credentials forces a reconnect, so the
+                            // new values are used.
+                            if (args1.Property == "RemotePort")
+                            {
+                                changed = true;
+                            }
                             if (args1.Property == "UserID")
                             {
                                 changed = true;

@@ -24,8 +24,13 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
 				response = (System.Net.HttpWebResponse)request.GetResponse();
 				receiveStream = response.GetResponseStream();
 			}
-			catch (System.Net.WebException)
+			catch (System.Net.WebException ex)
 			{
+				// An error status carries its own response, which is closed to free its connection.
+				if (ex.Response != null)
+				{
+					ex.Response.Close();
+				}
 			}
 
 			return receiveStream;

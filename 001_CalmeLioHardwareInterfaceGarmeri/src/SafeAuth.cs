@@ -47,10 +47,10 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             }
             catch (Exception ex) 
             {
-                System.Diagnostics.Trace.WriteLineIf(GarmeriaTraceSwitch.TraceVerbose, "SafeAuth gave error:{0}" + ex.InnerException);
+                System.Diagnostics.Trace.WriteLineIf(GarmeriaTraceSwitch.TraceVerbose, "SafeAuth gave error: " + ex.Message);
+                // The error that stopped loading or parsing reaches the caller after being traced.
+                throw;
             }
-            // If loading or parsing failed, authID is still empty here and int.Parse throws
-            // FormatException, so errors surface to the caller after being traced.
             int id = int.Parse(authID);
             return new Tuple<int, string>(id,nonce);
         }
@@ -58,7 +58,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
         public string GetAuthData(String nonce, String admin, String password)
         {
             // The user name is uppercased before hashing, so the answer ignores its case.
-            admin = admin.ToUpper();
+            admin = admin.ToUpperInvariant();
             string auth = null;
             if ((password != "") && (password != null))
             {
@@ -77,11 +77,14 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
 
         public string CalculateMD5Hash(String input)
         {
-            MD5 md5 = MD5.Create();
-            // ASCII encoding turns non-ASCII characters into '?', so such inputs hash the same as
-            // '?'.
-            byte[] actualbytes = Encoding.ASCII.GetBytes(input);
-            byte[] hash = md5.ComputeHash(actualbytes);
+            byte[] hash;
+            using (MD5 md5 = MD5.Create())
+            {
+                // ASCII encoding turns non-ASCII characters into '?', so such inputs hash the same
+                // as '?'.
+                byte[] actualbytes = Encoding.ASCII.GetBytes(input);
+                hash = md5.ComputeHash(actualbytes);
+            }
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < hash.Length; i++)
             {

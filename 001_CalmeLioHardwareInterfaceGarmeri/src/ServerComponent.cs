@@ -78,6 +78,11 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             {
                 // Cleared first so Heartbeat reports the driver as down during teardown.
                 _heartbeat = false;
+                // Loading finishes first, so nothing it starts outlives the teardown below.
+                if (_startupThread != null)
+                {
+                    _startupThread.Join();
+                }
                 
                 // Communication is closed before unloading the objects its threads look up.
                 CommunicationManager.UnInitialize();

@@ -46,7 +46,7 @@ namespace Garmeria.Tests
             {
                 port = host.Port;
             }
-            Assert.Throws<FormatException>(() => new SafeAuth().GetAuthDetails("127.0.0.1", "", port, "admin", "secret", false, 0));
+            Assert.Throws<System.Net.WebException>(() => new SafeAuth().GetAuthDetails("127.0.0.1", "", port, "admin", "secret", false, 0));
         }
 
         [Fact]

@@ -49,12 +49,19 @@ namespace Garmeria.Tests
         {
             using (DriverHost host = new DriverHost())
             {
-                host.AddServer("Nvr");
+                GarmeriaServer server = host.AddServer("Nvr");
+                host.AddCamera(server, "Cam1");
                 host.Start();
                 host.Driver.Shutdown();
                 Assert.False(host.Driver.Heartbeat());
                 Assert.Empty(CommunicationManager.FindAllObjects());
+                Assert.Null(GarmeriaCameraObject.FindObjectByCameraNoAndServer(server.ObjectID, "Cam1"));
                 Assert.True(DriverHost.WaitFor(() => host.Nvr.OpenStreams == 0));
+                host.Driver.Connect();
+                host.Driver.Shutdown();
+                Thread.Sleep(1000);
+                Assert.True(DriverHost.WaitFor(() => host.Nvr.OpenStreams == 0));
+                Assert.Empty(CommunicationManager.FindAllObjects());
             }
         }
 
@@ -84,13 +91,13 @@ namespace Garmeria.Tests
             using (DriverHost host = new DriverHost())
             {
                 GarmeriaServer server = host.AddServer("PrNvr");
-                GarmeriaCamera camera = host.AddCamera(server, "PrCam");
+                GarmeriaCamera camera = host.AddCamera(server, "Pr&Cam");
                 GarmeriaCamera disabled = host.AddCamera(server, "PrOff", enabled: false);
                 DriverHost.Data.UpdateObject(camera.ObjectKey, new[] { "CurrentPreset" }, new object[] { 3 });
                 host.Start();
                 host.Driver.VideoPorcessor.CameraPreset(DriverHost.Read(server), DriverHost.Read(camera));
                 host.Driver.VideoPorcessor.CameraPreset(DriverHost.Read(server), DriverHost.Read(disabled));
-                Assert.Equal(new[] { "/Interface/Cameras/PTZ/CallPreset?Camera=PrCam&Value=3&Speed=90&ResponseFormat=Text" }, host.Nvr.Requests.Where(r => r.Contains("CallPreset")));
+                Assert.Equal(new[] { "/Interface/Cameras/PTZ/CallPreset?Camera=Pr%26Cam&Value=3&Speed=90&ResponseFormat=Text" }, host.Nvr.Requests.Where(r => r.Contains("CallPreset")));
             }
         }
 
@@ -141,6 +148,10 @@ namespace Garmeria.Tests
                 host.Driver.Connect();
                 Assert.True(DriverHost.WaitFor(() => CommunicationManager.FindObject(server.ObjectID) != null));
                 DriverHost.Data.UpdateObject(server.ObjectKey, new[] { "IPAddress" }, new object[] { "127.0.0.1" });
+                Assert.True(DriverHost.WaitFor(() => host.Nvr.OpenStreams == 1));
+                DriverHost.Data.UpdateObject(server.ObjectKey, new[] { "RemotePort" }, new object[] { host.Port + 1 });
+                Assert.True(DriverHost.WaitFor(() => host.Nvr.OpenStreams == 0));
+                DriverHost.Data.UpdateObject(server.ObjectKey, new[] { "RemotePort" }, new object[] { host.Port });
                 Assert.True(DriverHost.WaitFor(() => host.Nvr.OpenStreams == 1));
                 DriverHost.Data.UpdateObject(server.ObjectKey, new[] { "Enabled" }, new object[] { false });
                 Assert.Null(CommunicationManager.FindObject(server.ObjectID));

@@ -1,6 +1,7 @@
 namespace Garmeria.Tests
 {
     using System.Linq;
+    using System.Reflection;
     using CalmeLio.HardwareInterface.Garmeria.HardwareInterface;
     using CalmeLio.Object.Garmeria.Objects;
     using Xunit;
@@ -34,6 +35,22 @@ namespace Garmeria.Tests
         }
 
         [Fact]
+        public void EveryEventOfABurstRaisesItsFlagWhateverTheCamerasName()
+        {
+            using (DriverHost host = new DriverHost())
+            {
+                GarmeriaServer server = host.AddServer("BuNvr");
+                GarmeriaCamera[] cameras = Enumerable.Range(0, 12).Select(index => host.AddCamera(server, "Kamera Süd " + index)).ToArray();
+                host.Start();
+                foreach (GarmeriaCamera camera in cameras)
+                {
+                    host.Nvr.Send("MOTION", camera.Name, "CAMERA");
+                }
+                Assert.True(DriverHost.WaitFor(() => cameras.All(camera => DriverHost.Read(camera).Motion)));
+            }
+        }
+
+        [Fact]
         public void EventsForUnknownOrDisabledCamerasChangeNothing()
         {
             using (DriverHost host = new DriverHost())
@@ -62,6 +79,7 @@ namespace Garmeria.Tests
                 host.AddAlarmItem(active, "4", true);
                 host.AddAlarmItem(inactive, "2", false);
                 host.AddAlarmItem(inactive, "4", false);
+                typeof(ServerComponent).Assembly.GetType("CalmeLio.HardwareInterface.Garmeria.HardwareInterface.GarmeriaJournalLog").GetField("_journalLog", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
                 host.Start();
                 foreach (string name in new[] { "JrActive", "JrInactive" })
                 {

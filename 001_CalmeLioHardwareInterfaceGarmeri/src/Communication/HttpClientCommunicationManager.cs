@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -32,6 +33,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
 
 
         private System.Timers.Timer _reconnectTimer;
+        private readonly object _csReconnectLock = new object();
         private Queue _alarmQueue;
         private Queue _sycAlarmQueue;
         private bool _abortAlarmEndThread;
@@ -106,11 +108,15 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread. A Connect that blocks longer than the interval can overlap
-        /// the next tick.
+        /// Runs on a thread-pool thread. A tick that comes while a Connect still blocks is skipped,
+        /// so attempts never overlap.
         /// </summary>
         private void _reconnectTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
+            if (!Monitor.TryEnter(_csReconnectLock))
+            {
+                return;
+            }
             try
             {
                 if (Connect())
@@ -120,6 +126,10 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
             }
             catch(Exception)
             {
+            }
+            finally
+            {
+                Monitor.Exit(_csReconnectLock);
             }
 
         }
@@ -255,18 +265,28 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
         {
             try
             {
-                // Each chunk of up to 2048 bytes is queued and parsed on its own. An event split
-                // across two reads does not load as XML, and that error is only traced.
+                // Reads of up to 2048 bytes are decoded as UTF-8 and gathered, and the text up to
+                // the end of the last whole event is queued, so an event split across two reads is
+                // parsed once it is complete.
                 byte[] readData = new byte[2048];
+                char[] readChars = new char[2048];
+                Decoder decoder = Encoding.UTF8.GetDecoder();
                 string packet = "";
                 int bytesRead = 0;
+                int end = 0;
 
                 while (bReadData  && ResponseStream!= null)
                 {
                     bytesRead = ResponseStream.Read(readData, 0, readData.Length);
                     if (bytesRead > 0)
                     {
-                        packet = Encoding.ASCII.GetString(readData, 0, bytesRead);
+                        packet += new string(readChars, 0, decoder.GetChars(readData, 0, bytesRead, readChars, 0));
+                        end = packet.LastIndexOf("</Response>");
+                        if (end < 0)
+                        {
+                            continue;
+                        }
+                        end += "</Response>".Length;
 
 
                         // The processing thread is created on the first data and recreated if it
@@ -280,14 +300,16 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                         }
 
 
-                        _syncDataQueue.Enqueue(packet);
+                        _syncDataQueue.Enqueue(packet.Substring(0, end));
+                        packet = packet.Substring(end).TrimStart();
                         // Set after Enqueue so the woken thread finds the packet.
                         _threadProcessEvent[0].Set();
                     }
                     else
                     {
-                        // A zero-byte read causes a short pause before polling again.
-                        Thread.Sleep(10);
+                        // A zero-byte read is the end of the stream: reading stops, and the
+                        // missing keep-alives then report the server offline.
+                        break;
                     }
                 }
             }
@@ -346,6 +368,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                 string EventType = "";
                 string xmldoc = "";
                 string EventTime = "";
+                DateTime eventTime;
                 XmlTextReader reader = null;
                 string[] delimiter = new string[1];
                 delimiter[0] = "--GarmeriaBoundary";
@@ -435,8 +458,9 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                                 this._garmeriaServerObject.Enabled)
                             {
                                 numericCameraObject.SetVideoLossStatus(true);
-                                // Convert.ToDateTime parses with the current culture.
-                                numericCameraObject.VideoLossTime = Convert.ToDateTime(EventTime);
+                                // A missing or unreadable timestamp gives the receive time, so the
+                                // clearing alarm below is still queued.
+                                numericCameraObject.VideoLossTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
 
                                 // Stamped with the UTC receive time. The clearing delay in
                                 // ReadAlarms counts from here, not from EventTime.
@@ -469,7 +493,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                             {
 
                                 numericCameraObject.SetMotionStatus(true);
-                                numericCameraObject.CameraMotionTime = Convert.ToDateTime(EventTime);
+                                numericCameraObject.CameraMotionTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
                                 objAlarm.AlarmTime = DateTime.Now.ToUniversalTime();
                                 objAlarm.AlarmName = AlarmType.MOTION;
                                 objAlarm.objectID = numericCameraObject.ObjectID;
@@ -496,7 +520,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
 
 
                                 numericCameraObject.SetAlarmStatus(true);
-                                numericCameraObject.AlarminTime = Convert.ToDateTime(EventTime);
+                                numericCameraObject.AlarminTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
 
                                 objAlarm.AlarmTime = DateTime.Now.ToUniversalTime();
                                 objAlarm.AlarmName = AlarmType.RECORDING_FAILURE;
@@ -712,11 +736,11 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
         {
             string strURL = "";
 
-            // Values are joined without URL encoding. Speed is fixed at 90, and a text response is
+            // The camera name is URL-encoded. Speed is fixed at 90, and a text response is
             // requested.
             strURL = "http://" + IpAddress + ":" + RemotePort.ToString()
                                 + "/Interface/Cameras/PTZ/CallPreset?Camera="
-                                + CameraName + "&Value=" + PresetValue.ToString()
+                                + Uri.EscapeDataString(CameraName) + "&Value=" + PresetValue.ToString()
                                 + "&Speed=90&ResponseFormat=Text";
 
             Trace.WriteLineIf(ServerComponent.GarmeriaTraceSwitch.TraceVerbose, String.Format(System.Globalization.CultureInfo.InvariantCulture, "Callling preset on server side:" + strURL));
@@ -758,6 +782,12 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                         resp = (HttpWebResponse)req.GetResponse();
                     }
                 }
+            }
+            catch (WebException ex)
+            {
+                // An error status carries its own response, which is closed to free its connection.
+                if (ex.Response != null)
+                    ex.Response.Close();
             }
             catch
             {
