@@ -117,7 +117,7 @@ namespace Garmeria.Tests
             using (DriverHost host = new DriverHost())
             {
                 GarmeriaServer server = host.AddServer("CeNvr");
-                host.AddCamera(server, "CeOne");
+                GarmeriaCamera one = host.AddCamera(server, "CeOne");
                 host.AddCamera(server, "CeTwo");
                 GarmeriaCamera camera = (GarmeriaCamera)DriverHost.Data.CreateObject(typeof(GarmeriaCamera));
                 camera.ServerID = server.ObjectID;
@@ -129,6 +129,18 @@ namespace Garmeria.Tests
                 Assert.Equal(3, camera.Number);
                 Assert.Equal("127.0.0.1", camera.IPAddress);
                 Assert.Equal(VideoCameraType.PTZ, camera.CameraType);
+
+                // Saved again it keeps its number; after a removal a new camera skips numbers in use.
+                DriverHost.Data.PersistObject(camera, null);
+                Assert.True(Save(editor));
+                Assert.Equal(3, camera.Number);
+                DriverHost.Data.DeleteObject(one.ObjectKey);
+                GarmeriaCamera next = (GarmeriaCamera)DriverHost.Data.CreateObject(typeof(GarmeriaCamera));
+                next.ServerID = server.ObjectID;
+                editor.DataObject = next;
+                Assert.True(Save(editor));
+                Assert.Equal(4, next.Number);
+                DriverHost.Data.DeleteObject(camera.ObjectKey);
             }
         }
 

@@ -51,7 +51,10 @@ namespace Garmeria.Client
                 btnPreview.Text = Resources.CameraEditorPreviewButton;
                 this.awelriLix1.SetConfig(Constants.ConstStruct.CONFIG_SHOW_OBJECT_DESCRIPTION, false);
             }
-            catch (System.Exception) { }
+            catch (System.Exception ex)
+            {
+                System.Diagnostics.Trace.TraceError("Camera editor setup failed: " + ex);
+            }
         }
 
         private void GarmeriaCameraEditor_Load(object sender, EventArgs e)
@@ -227,7 +230,7 @@ namespace Garmeria.Client
                                 // Each distinct name on the server is counted once. The
                                 // accumulated list holds quoted, upper-cased names, such as
                                 // 'CAM1';'CAM2';.
-                                if (!name.Contains("'" + cam.Name + "'"))
+                                if (!name.Contains("'" + cam.Name.ToUpper() + "'"))
                                 {
                                     name += "'" + cam.Name.ToUpper() + "';";
                                     number.Add(cam.Number);
@@ -235,9 +238,17 @@ namespace Garmeria.Client
                             }
                         }
                     }
-                    // The new number is the count of distinct cameras plus one, so three cameras
-                    // give 4. The numbers already collected are not consulted.
-                    camera.Number = number.Count + 1 ;
+                    // A new camera takes the count of distinct cameras plus one, so three cameras
+                    // give 4, or the next number above it that no camera on the server holds. A
+                    // camera already saved keeps its number.
+                    if (camera.State == SoftwareHouse.CrossFire.Common.DataServiceLayer.ObjectState.New)
+                    {
+                        camera.Number = number.Count + 1;
+                        while (number.Contains(camera.Number))
+                        {
+                            camera.Number++;
+                        }
+                    }
                     camera.IPAddress = server.IPAddress;
                 }
                 // Index 1 of the type combo means PTZ. Any other index, including -1 when nothing
@@ -278,7 +289,8 @@ namespace Garmeria.Client
         {
             try
             {
-                if (awelriLix1 != null)
+                // The live control is left alone on the finalizer thread, where disposing is false.
+                if (disposing && awelriLix1 != null)
                 {
                     // Handlers are detached before Disconnect so that no connection event reaches
                     // a control that is being torn down.
@@ -287,13 +299,13 @@ namespace Garmeria.Client
                     awelriLix1.Disconnect();
                     awelriLix1.Dispose();
                 }
-                if (disposing && (components != null))
-                {
-                    components.Dispose();
-                }
-                base.Dispose(disposing);
             }
             catch (System.Exception) { }
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         #region Component Designer generated code
         /// <summary>
