@@ -168,6 +168,25 @@ namespace Garmeria.Tests
         }
 
         [Fact]
+        public void ViewerPutsANewLiveControlInPlaceOfOneThatCannotRun()
+        {
+            using (DriverHost host = new DriverHost())
+            using (Form window = new Form())
+            {
+                GarmeRiaCameraViewer viewer = new GarmeriaCameraClientComponent().ClientComponentViewUI as GarmeRiaCameraViewer;
+                viewer.DataObject = DriverHost.Read(host.AddCamera(host.AddServer("LvNvr"), "LvCam"));
+                window.Controls.Add(viewer);
+                Control broken = Field<Control>(viewer, "awelriLix1");
+                // The new control cannot run here either, so Live still ends in its error.
+                Record.Exception(() => Field<ToolStripButton>(viewer, "toolStripButtonLive").PerformClick());
+                Control live = Field<Control>(viewer, "awelriLix1");
+                Assert.NotSame(broken, live);
+                Assert.Same(viewer, live.Parent);
+                Assert.Null(broken.Parent);
+            }
+        }
+
+        [Fact]
         public void AcknowledgeVideolossClearsItAndTheDriverJournalsIt()
         {
             using (DriverHost host = new DriverHost())

@@ -85,7 +85,8 @@ namespace Garmeria.Client
                 toolStripButtonCameraInfo.Name = "toolStripButtonCameraInfo";
                 toolStripButtonCameraInfo.Enabled = true;
                 toolStripButtonCameraInfo.ToolTipText = Resources.toolStripButtonCameraInfoToolTipText;
-                videoCameraToolStrip.Items.Add(string.Empty, toolStripButtonCameraInfo.Image, new EventHandler(toolStripButtonCameraInfo_Click));
+                toolStripButtonCameraInfo.Click += new EventHandler(toolStripButtonCameraInfo_Click);
+                videoCameraToolStrip.Items.Add(toolStripButtonCameraInfo);
 
                 axF_Main1.Visible = false;
                 setConfigurationMethod();                
@@ -107,22 +108,22 @@ namespace Garmeria.Client
                 // Unsubscribes before the ActiveX controls are disposed, so no preset click or
                 // connection callback reaches a control that has already been disposed.
                 presetDropDownBtn.DropDownItemClicked -= new ToolStripItemClickedEventHandler(presetDropDownBtn_DropDownItemClicked);
-                if (awelriLix1 != null)
+                if (disposing && awelriLix1 != null)
                 {
                     awelriLix1.OnConnectionComplete -= new EventHandler(awelriLix1_OnConnectionComplete);
                     awelriLix1.Disconnect();
                     awelriLix1.Dispose();
                     axF_Main1.Dispose();
                 }
-                if (disposing && (components != null))
-                {
-                    components.Dispose();
-                }
-                base.Dispose(disposing);
             }
             catch
             {
             }
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -299,6 +300,7 @@ namespace Garmeria.Client
             VideoCamera cameraModel = null;
             try
             {
+                toolStripButtonShowText.Click -= toolStripButtonShowText_Click;
                 toolStripButtonShowText.Click += toolStripButtonShowText_Click;
                 cameraModel = DataObject as VideoCamera;
                 int serverID = cameraModel.ServerID;
@@ -327,7 +329,16 @@ namespace Garmeria.Client
             }
             catch (System.Windows.Forms.AxHost.InvalidActiveXStateException)
             {
-                                awelriLix1 = new AwelriLix();
+                // The broken live control is replaced in its place, set up as the designer and
+                // Load set up the first one.
+                Controls.Remove(awelriLix1);
+                awelriLix1.Dispose();
+                awelriLix1 = new AwelriLix();
+                awelriLix1.Dock = System.Windows.Forms.DockStyle.Fill;
+                Controls.Add(awelriLix1);
+                Controls.SetChildIndex(awelriLix1, 0);
+                awelriLix1.OnConnectionComplete += new EventHandler(awelriLix1_OnConnectionComplete);
+                setConfigurationMethod();
                 awelriLix1.SetContextMenus(4, 0); // Do not display Garmeria's context menu.
                 toolStripButtonEmailSnapShot.Enabled = true;
                 ShowOverlay(false);
@@ -494,9 +505,9 @@ namespace Garmeria.Client
             {
                 try
                 {
-                    // File.Copy without overwrite throws if the target exists. The handler below
-                    // matches that exact message, deletes the existing target and copies again.
-                    File.Copy(newfilename, currentSaveFileDialog.FileName);
+                    // The dialog has asked before an existing target is replaced, so the copy
+                    // overwrites it.
+                    File.Copy(newfilename, currentSaveFileDialog.FileName, true);
                     // Delete the exiting file.
                     File.Delete(newfilename);
 
@@ -657,7 +668,7 @@ namespace Garmeria.Client
                           "Camera Desc: " + cameraModel.Description + "\n" +
                           "Camera Type: " + cameraModel.CameraType + "\n" +
                           "Server Name: " + _Server.Name + "\n" +
-                          "Server IP Address: " + cameraModel.IPAddress;
+                          "Server IP Address: " + _Server.IPAddress;
                 MessageBox.Show(message, "Camera Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception)
@@ -853,10 +864,10 @@ namespace Garmeria.Client
         private string PresetURL(string IpAddress, int RemotePort, string CameraName, int PresetValue)
         {
             string presetURL = "";
-            // Builds the server's HTTP preset-call URL. The camera name is inserted without URL
-            // encoding, so names containing spaces or '&' change the query.
+            // Builds the server's HTTP preset-call URL. The camera name is URL-encoded, so names
+            // containing spaces or '&' keep the query intact.
             presetURL = "http://" + IpAddress + ":" + RemotePort +
-               "/Interface/Cameras/PTZ/CallPreset?Camera=" + CameraName +
+               "/Interface/Cameras/PTZ/CallPreset?Camera=" + Uri.EscapeDataString(CameraName) +
               "&Value=" + PresetValue + "&Speed=90" + "&ResponseFormat=Text";
             return presetURL;
         }
