@@ -123,8 +123,14 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
 
                 string connStr = "NA:" + name + ",AD:" + ctlDataObject.IPAddress + ",PO:" + ctlDataObject.LivePort + ",US:" + userId + ",PW:" + password + ",CM:2;";
 
-                // A new COM object is made on every check and the older one is not released;
-                // Dispose releases only the last one.
+                // A new COM object is made on every check; the older one is disconnected and
+                // released first, and Dispose releases the last one.
+                if (core != null)
+                {
+                    core.Disconnect();
+                    Marshal.ReleaseComObject(core);
+                    core = null;
+                }
                 core = new DigiLiveCoreClass();
 
                 // The arguments 5, false, true are passed to the library as they are; their
@@ -180,10 +186,9 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
                         if (dispayServer.Container[i] is GarmeriaCamera)
                         {
                             GarmeriaCamera cam = dispayServer.Container[i] as GarmeriaCamera;
-                            // This check uses the name as typed while the list holds upper-case
-                            // names, so a mixed-case name is not matched and can be added again
-                            // with a second number.
-                            if (!strGarmeriaCameraList.Contains("'" + cam.Name + "'"))
+                            // The list holds upper-case names, so the check ignores case and each
+                            // name is added once with one number.
+                            if (!strGarmeriaCameraList.Contains("'" + cam.Name.ToUpper() + "'"))
                             {
                                 // Each entry is wrapped in quotes and ends with ';', so one name
                                 // cannot match part of a longer name.
@@ -256,8 +261,9 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return lstSharedCameras;
         }
@@ -424,16 +430,16 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
                     Marshal.ReleaseComObject(core);
 
                 }
-                if (disposing && (components != null))
-                {
-                    components.Dispose();
-                }
-
-                base.Dispose(disposing);
             }
             catch (Exception)
             {
             }
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+
+            base.Dispose(disposing);
         }
 
 

@@ -58,10 +58,10 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
                 string err = "Error: " + ex.Message;
                 MessageBox.Show(err, "Error Text",
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                // The caller gets the error itself after the message box.
+                throw;
             }
 
-            // If the fetch or parse failed, WebSessionId is still empty and Int32.Parse throws
-            // FormatException after the message box, so callers still see an exception.
             int websessionId = Int32.Parse(WebSessionId);
             return new Tuple<int, string>(websessionId, authkey);
         }
@@ -69,7 +69,7 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
         public string GetAuthData(string nonce, string admin, string password)
         {
             // Convert admin name to upper case before hashing
-            admin = admin.ToUpper();
+            admin = admin.ToUpperInvariant();
             String authData = null;
 
             if (password != "" && password != null)
