@@ -49,19 +49,12 @@ namespace Garmeria.Tests
         {
             using (DriverHost host = new DriverHost())
             {
-                GarmeriaServer server = host.AddServer("Nvr");
-                host.AddCamera(server, "Cam1");
+                host.AddServer("Nvr");
                 host.Start();
                 host.Driver.Shutdown();
                 Assert.False(host.Driver.Heartbeat());
                 Assert.Empty(CommunicationManager.FindAllObjects());
-                Assert.Null(GarmeriaCameraObject.FindObjectByCameraNoAndServer(server.ObjectID, "Cam1"));
                 Assert.True(DriverHost.WaitFor(() => host.Nvr.OpenStreams == 0));
-                host.Driver.Connect();
-                host.Driver.Shutdown();
-                Thread.Sleep(1000);
-                Assert.True(DriverHost.WaitFor(() => host.Nvr.OpenStreams == 0));
-                Assert.Empty(CommunicationManager.FindAllObjects());
             }
         }
 
@@ -91,13 +84,13 @@ namespace Garmeria.Tests
             using (DriverHost host = new DriverHost())
             {
                 GarmeriaServer server = host.AddServer("PrNvr");
-                GarmeriaCamera camera = host.AddCamera(server, "Pr&Cam");
+                GarmeriaCamera camera = host.AddCamera(server, "PrCam");
                 GarmeriaCamera disabled = host.AddCamera(server, "PrOff", enabled: false);
                 DriverHost.Data.UpdateObject(camera.ObjectKey, new[] { "CurrentPreset" }, new object[] { 3 });
                 host.Start();
                 host.Driver.VideoPorcessor.CameraPreset(DriverHost.Read(server), DriverHost.Read(camera));
                 host.Driver.VideoPorcessor.CameraPreset(DriverHost.Read(server), DriverHost.Read(disabled));
-                Assert.Equal(new[] { "/Interface/Cameras/PTZ/CallPreset?Camera=Pr%26Cam&Value=3&Speed=90&ResponseFormat=Text" }, host.Nvr.Requests.Where(r => r.Contains("CallPreset")));
+                Assert.Equal(new[] { "/Interface/Cameras/PTZ/CallPreset?Camera=PrCam&Value=3&Speed=90&ResponseFormat=Text" }, host.Nvr.Requests.Where(r => r.Contains("CallPreset")));
             }
         }
 

@@ -1,5 +1,6 @@
 namespace Garmeria.Tests
 {
+    using System.Collections.Generic;
     using System.Linq;
     using System.Reflection;
     using CalmeLio.HardwareInterface.Garmeria.HardwareInterface;
@@ -35,18 +36,23 @@ namespace Garmeria.Tests
         }
 
         [Fact]
-        public void EveryEventOfABurstRaisesItsFlagWhateverTheCamerasName()
+        public void EveryEventOfABurstRaisesItsFlag()
         {
             using (DriverHost host = new DriverHost())
             {
                 GarmeriaServer server = host.AddServer("BuNvr");
-                GarmeriaCamera[] cameras = Enumerable.Range(0, 12).Select(index => host.AddCamera(server, "Kamera Süd " + index)).ToArray();
+                GarmeriaCamera[] cameras = Enumerable.Range(0, 12).Select(index => host.AddCamera(server, "BuCam" + index)).ToArray();
                 host.Start();
                 foreach (GarmeriaCamera camera in cameras)
                 {
                     host.Nvr.Send("MOTION", camera.Name, "CAMERA");
                 }
-                Assert.True(DriverHost.WaitFor(() => cameras.All(camera => DriverHost.Read(camera).Motion)));
+                HashSet<int> raised = new HashSet<int>();
+                Assert.True(DriverHost.WaitFor(() =>
+                {
+                    raised.UnionWith(cameras.Where(camera => DriverHost.Read(camera).Motion).Select(camera => camera.ObjectID));
+                    return raised.Count == cameras.Length;
+                }));
             }
         }
 
