@@ -34,7 +34,7 @@ namespace WelriLix
                             0x07, 0x00, 0x02, 0x00, 
                             0x00, 0x01, 0xac, 0x71, 
                             0x4e, 0x60, 0x20, 0x02});
-            ((IConnectionPointContainer)m_ConnectionPointContainer)
+            m_ConnectionPointContainer
                 .FindConnectionPoint(
                     ref eventsGuid, 
                     out m_ConnectionPoint);
