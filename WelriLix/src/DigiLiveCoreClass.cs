@@ -8,12 +8,12 @@ namespace WelriLix
     /// <summary>
     /// COM-imported coclass: the runtime creates the native control and routes every extern member
     /// below through its dispatch interface, so member bodies cannot be added here. TypeLibType
-    /// 0x22 combines the flags for a control (0x20) and a creatable class (0x02). ClassInterface 0
+    /// combines the flags for a control and a creatable class. ClassInterfaceType.None
     /// means no class interface is generated, so callers reach members through the implemented
     /// interfaces. ComSourceInterfaces names the event interface by its full type name with a
     /// doubled NUL terminator; changing that namespace or name breaks event hookup.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x22), Guid("D161F057-0007-0002-0001-AC714E603002"), ClassInterface((short) 0), ComSourceInterfaces("WelriLix.IDigiLiveCoreEvents\0\0")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FControl | TypeLibTypeFlags.FCanCreate), Guid("D161F057-0007-0002-0001-AC714E603002"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("WelriLix.IDigiLiveCoreEvents\0\0")]
     public class DigiLiveCoreClass : IDigiLiveCore, DigiLiveCore, IDigiLiveCoreEvents_Event
     {
         /// <summary>

@@ -10,7 +10,7 @@ namespace WelriLix
 	/// vtable slot order exactly. Reordering, inserting or removing a member shifts every later
 	/// slot and makes calls land on the wrong native method.
 	/// </summary>
-	[TypeLibType((short)4160)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	[Guid("D161F057-0007-0002-0001-AC714E601002")]
 	public interface IDigiLiveCore
