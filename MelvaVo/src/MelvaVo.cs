@@ -1049,10 +1049,10 @@ namespace MelvaVo
         /// The handler gets the caller's key by reference, so its change is what the control sees
         /// when the call returns.
         /// </summary>
-        public void OnKeyPress(ref short a)
+        public void OnKeyPress(ref short Key)
         {
             if (this.m_OnKeyPressDelegate != null)
-                this.m_OnKeyPressDelegate(ref a);
+                this.m_OnKeyPressDelegate(ref Key);
         }
 
         public void OnMouseEnter()
