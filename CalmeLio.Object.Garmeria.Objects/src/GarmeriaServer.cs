@@ -179,7 +179,7 @@ namespace CalmeLio.Object.Garmeria.Objects
         /// The persisted default is 8600, but an unset value still reads as int.MinValue. Range
         /// validation allows 0 through int.MaxValue.
         /// </summary>
-        [UserSelectable(UserSelectableParams.Mandatory), ControlIntegerRangeValidation(0L, 0x7fffffffL), PersistentProperty("LivePort", DbType.Int32, Nullable=true, IsIndex=false, DefaultValue=8600), ToolTipText(typeof(GarmeriaServer), "GarmeriaServerLivePortToolTipText")]
+        [UserSelectable(UserSelectableParams.Mandatory), ControlIntegerRangeValidation(0L, int.MaxValue), PersistentProperty("LivePort", DbType.Int32, Nullable=true, IsIndex=false, DefaultValue=8600), ToolTipText(typeof(GarmeriaServer), "GarmeriaServerLivePortToolTipText")]
         public override int LivePort
         {
             get
@@ -189,7 +189,7 @@ namespace CalmeLio.Object.Garmeria.Objects
                 {
                     return (int) obj2;
                 }
-                return -2147483648;
+                return int.MinValue;
             }
             set
             {
@@ -200,7 +200,7 @@ namespace CalmeLio.Object.Garmeria.Objects
         /// <summary>
         /// The persisted default is 8601; an unset value reads as int.MinValue.
         /// </summary>
-        [UserSelectable(UserSelectableParams.Mandatory), ControlIntegerRangeValidation(0L, 0x7fffffffL), PersistentProperty("RemotePort", DbType.Int32, Nullable=true, IsIndex=false, DefaultValue=8601), ToolTipText(typeof(GarmeriaServer), "GarmeriaServerRemotePortToolTipText")]
+        [UserSelectable(UserSelectableParams.Mandatory), ControlIntegerRangeValidation(0L, int.MaxValue), PersistentProperty("RemotePort", DbType.Int32, Nullable=true, IsIndex=false, DefaultValue=8601), ToolTipText(typeof(GarmeriaServer), "GarmeriaServerRemotePortToolTipText")]
         public override int RemotePort
         {
             get
@@ -210,7 +210,7 @@ namespace CalmeLio.Object.Garmeria.Objects
                 {
                     return (int) obj2;
                 }
-                return -2147483648;
+                return int.MinValue;
             }
             set
             {
@@ -221,7 +221,7 @@ namespace CalmeLio.Object.Garmeria.Objects
         /// <summary>
         /// The persisted default is 0x138b, which is 5003.
         /// </summary>
-        [ToolTipText(typeof(GarmeriaServer), "GarmeriaServerAlarmPortToolTipText"), UserSelectable(UserSelectableParams.Optional), PersistentProperty("AlarmPort", DbType.Int32, Nullable=true, IsIndex=false, DefaultValue=0x138b), ControlIntegerRangeValidation(0L, 0x7fffffffL)]
+        [ToolTipText(typeof(GarmeriaServer), "GarmeriaServerAlarmPortToolTipText"), UserSelectable(UserSelectableParams.Optional), PersistentProperty("AlarmPort", DbType.Int32, Nullable=true, IsIndex=false, DefaultValue=0x138b), ControlIntegerRangeValidation(0L, int.MaxValue)]
         public override int AlarmPort
         {
             get
@@ -231,7 +231,7 @@ namespace CalmeLio.Object.Garmeria.Objects
                 {
                     return (int) obj2;
                 }
-                return -2147483648;
+                return int.MinValue;
             }
             set
             {
@@ -260,7 +260,7 @@ namespace CalmeLio.Object.Garmeria.Objects
         /// <summary>
         /// The persisted default is 100. The getter gives int.MinValue when no value is stored.
         /// </summary>
-        [ControlIntegerRangeValidation(0L, 0x7fffffffL), UserSelectable(UserSelectableParams.Mandatory), ToolTipText(typeof(GarmeriaServer), "GarmeriaServerPollPeriodToolTipText"), PersistentProperty("PollPeriod", DbType.Int32, Nullable=true, IsIndex=false, DefaultValue=100), UserInterfaceProperty(ControlType="SoftwareHouse.CrossFire.Client.ClientComponentsFramework.ControlLibrary.TextBox", QuickSearch=true)]
+        [ControlIntegerRangeValidation(0L, int.MaxValue), UserSelectable(UserSelectableParams.Mandatory), ToolTipText(typeof(GarmeriaServer), "GarmeriaServerPollPeriodToolTipText"), PersistentProperty("PollPeriod", DbType.Int32, Nullable=true, IsIndex=false, DefaultValue=100), UserInterfaceProperty(ControlType="SoftwareHouse.CrossFire.Client.ClientComponentsFramework.ControlLibrary.TextBox", QuickSearch=true)]
         public override int PollPeriod
         {
             get
@@ -270,7 +270,7 @@ namespace CalmeLio.Object.Garmeria.Objects
                 {
                     return (int) obj2;
                 }
-                return -2147483648;
+                return int.MinValue;
             }
             set
             {
@@ -281,7 +281,7 @@ namespace CalmeLio.Object.Garmeria.Objects
         /// <summary>
         /// The persisted default is 10.
         /// </summary>
-        [PersistentProperty("CommFailDelay", DbType.Int32, Nullable=true, IsIndex=false, DefaultValue=10), ControlIntegerRangeValidation(0L, 0x7fffffffL), ToolTipText(typeof(GarmeriaServer), "GarmeriaServerCommFailDelayToolTipText"), UserSelectable(UserSelectableParams.Optional)]
+        [PersistentProperty("CommFailDelay", DbType.Int32, Nullable=true, IsIndex=false, DefaultValue=10), ControlIntegerRangeValidation(0L, int.MaxValue), ToolTipText(typeof(GarmeriaServer), "GarmeriaServerCommFailDelayToolTipText"), UserSelectable(UserSelectableParams.Optional)]
         public override int CommFailDelay
         {
             get
@@ -291,7 +291,7 @@ namespace CalmeLio.Object.Garmeria.Objects
                 {
                     return (int) obj2;
                 }
-                return -2147483648;
+                return int.MinValue;
             }
             set
             {
@@ -339,7 +339,7 @@ namespace CalmeLio.Object.Garmeria.Objects
             }
         }
 
-        [ControlIntegerRangeValidation(0L, 0x7fffffffL), UserSelectable(UserSelectableParams.Optional), PersistentProperty("CodecType", DbType.Int32, Nullable=true, IsIndex=false), ToolTipText(typeof(GarmeriaServer), "GarmeriaServerCodecTypeToolTipText")]
+        [ControlIntegerRangeValidation(0L, int.MaxValue), UserSelectable(UserSelectableParams.Optional), PersistentProperty("CodecType", DbType.Int32, Nullable=true, IsIndex=false), ToolTipText(typeof(GarmeriaServer), "GarmeriaServerCodecTypeToolTipText")]
         public override int CodecType
         {
             get
@@ -349,7 +349,7 @@ namespace CalmeLio.Object.Garmeria.Objects
                 {
                     return (int) obj2;
                 }
-                return -2147483648;
+                return int.MinValue;
             }
             set
             {
@@ -378,7 +378,7 @@ namespace CalmeLio.Object.Garmeria.Objects
         /// <summary>
         /// The persisted default is 0, and validation allows only non-negative values.
         /// </summary>
-        [ControlIntegerRangeValidation(0L, 0x7fffffffL), UserSelectable(UserSelectableParams.Optional), DynamicView(typeof(GarmeriaServer), DynamicViewColumnType.@fixed), ToolTipText(typeof(GarmeriaServer), "GarmeriaServerTimeSyncAtToolTipText"), PersistentProperty("TimeSyncAt", DbType.Int32, Nullable=true, IsIndex=false, DefaultValue=0)]
+        [ControlIntegerRangeValidation(0L, int.MaxValue), UserSelectable(UserSelectableParams.Optional), DynamicView(typeof(GarmeriaServer), DynamicViewColumnType.@fixed), ToolTipText(typeof(GarmeriaServer), "GarmeriaServerTimeSyncAtToolTipText"), PersistentProperty("TimeSyncAt", DbType.Int32, Nullable=true, IsIndex=false, DefaultValue=0)]
         public override int TimeSyncAt
         {
             get
@@ -388,7 +388,7 @@ namespace CalmeLio.Object.Garmeria.Objects
                 {
                     return (int) obj2;
                 }
-                return -2147483648;
+                return int.MinValue;
             }
             set
             {
@@ -396,7 +396,7 @@ namespace CalmeLio.Object.Garmeria.Objects
             }
         }
 
-        [ControlIntegerRangeValidation(0L, 0x7fffffffL), ToolTipText(typeof(GarmeriaServer), "GarmeriaServerAlarmRecordRateToolTipText"), UserSelectable(UserSelectableParams.Optional), NoAuditDetail(NoAuditDetailAttributeOptions.All), PersistentProperty("AlarmRecordRate", DbType.Int32, Nullable=true, IsIndex=false)]
+        [ControlIntegerRangeValidation(0L, int.MaxValue), ToolTipText(typeof(GarmeriaServer), "GarmeriaServerAlarmRecordRateToolTipText"), UserSelectable(UserSelectableParams.Optional), NoAuditDetail(NoAuditDetailAttributeOptions.All), PersistentProperty("AlarmRecordRate", DbType.Int32, Nullable=true, IsIndex=false)]
         public override int AlarmRecordRate
         {
             get
@@ -406,7 +406,7 @@ namespace CalmeLio.Object.Garmeria.Objects
                 {
                     return (int) obj2;
                 }
-                return -2147483648;
+                return int.MinValue;
             }
             set
             {
@@ -483,7 +483,7 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                if (this.TimeZoneID == -2147483648)
+                if (this.TimeZoneID == int.MinValue)
                 {
                     return new ObjectKey(typeof(SoftwareHouse.CrossFire.Common.Objects.TimeZone), 0);
                 }
