@@ -37,9 +37,9 @@ namespace CalmeLio.Object.Garmeria.Objects
             {
                 throw exception;
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                Utilities.XFFormattedTrace(_traceSwitch, TraceLevel.Error, "Exception in GarmeriaCamera.Initialize(). Exception Details: {0}", new object[] { exception2.Message });
+                Utilities.XFFormattedTrace(_traceSwitch, TraceLevel.Error, "Exception in GarmeriaCamera.Initialize(). Exception Details: {0}", new object[] { exception.Message });
             }
             base.Initialize(loadContainer);
         }
@@ -63,9 +63,9 @@ namespace CalmeLio.Object.Garmeria.Objects
             {
                 throw exception;
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                Utilities.XFFormattedTrace(_traceSwitch, TraceLevel.Error, "Exception in GarmeriaServer.Delete(). Exception Details: {0}", new object[] { exception2.Message });
+                Utilities.XFFormattedTrace(_traceSwitch, TraceLevel.Error, "Exception in GarmeriaServer.Delete(). Exception Details: {0}", new object[] { exception.Message });
                 throw;
             }
         }
