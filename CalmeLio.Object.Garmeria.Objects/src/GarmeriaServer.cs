@@ -487,8 +487,7 @@ namespace CalmeLio.Object.Garmeria.Objects
                 {
                     return new ObjectKey(typeof(SoftwareHouse.CrossFire.Common.Objects.TimeZone), 0);
                 }
-                ObjectKey key = new ObjectKey(typeof(SoftwareHouse.CrossFire.Common.Objects.TimeZone), this.TimeZoneID);
-                return key;
+                return new ObjectKey(typeof(SoftwareHouse.CrossFire.Common.Objects.TimeZone), this.TimeZoneID);
             }
             set
             {
