@@ -233,14 +233,14 @@ namespace CalmeLio.Object.Garmeria.Objects
             {
                 // A null target or one of another type is left untouched with no error.
                 if (newObject == null || !(newObject is GarmeriaCamera)) return;
-                GarmeriaCamera tempObject = newObject as GarmeriaCamera;
+                GarmeriaCamera camera = newObject as GarmeriaCamera;
                 // Only CameraType, Enabled and the state images are copied; name, description,
                 // alarm and motion settings stay as they were on the target.
-                tempObject.CameraType = this.CameraType;
-                tempObject.Enabled = this.Enabled;
+                camera.CameraType = this.CameraType;
+                camera.Enabled = this.Enabled;
                 // State images are copied after the plain properties; a failure here is passed on
                 // to the caller.
-                ObjectUtils.CopyStateImages(this, tempObject);
+                ObjectUtils.CopyStateImages(this, camera);
 
             }
             catch (Exception)
