@@ -11,7 +11,7 @@ namespace CalmeLio.Object.Garmeria.Objects
     /// </summary>
     internal class CustomScope : ISyncCustomProvisioningDefiner
     {
-        private const string swhMASStateImageFilter = "[side].ClassType = '{0}'";
+        private const string ClassTypeFilterFormat = "[side].ClassType = '{0}'";
 
         public string CustomFilterClause(Type currentType, string defaultFilter)
         {
@@ -21,11 +21,11 @@ namespace CalmeLio.Object.Garmeria.Objects
             // leaves the condition empty.
             if (currentType == typeof(VideoServer))
             {
-                format = string.Format("[side].ClassType = '{0}'", typeof(GarmeriaServer).FullName);
+                format = string.Format(ClassTypeFilterFormat, typeof(GarmeriaServer).FullName);
             }
             if (currentType == typeof(VideoCamera))
             {
-                format = string.Format("[side].ClassType = '{0}'", typeof(GarmeriaCamera).FullName);
+                format = string.Format(ClassTypeFilterFormat, typeof(GarmeriaCamera).FullName);
             }
             // The clause matches only the Garmeria rows, within the default filter when there is
             // one; a type with no condition keeps the default filter as it is.
