@@ -15,22 +15,20 @@ namespace CalmeLio.Object.Garmeria.Objects
 
         public string CustomFilterClause(Type currentType, string defaultFilter)
         {
-            string str = defaultFilter;
-            string format = string.Empty;
+            string condition = string.Empty;
             // Only the two types in SupportedTypes get a ClassType condition. Any other type
             // leaves the condition empty.
             if (currentType == typeof(VideoServer))
             {
-                format = string.Format(ClassTypeFilterFormat, typeof(GarmeriaServer).FullName);
+                condition = string.Format(ClassTypeFilterFormat, typeof(GarmeriaServer).FullName);
             }
             if (currentType == typeof(VideoCamera))
             {
-                format = string.Format(ClassTypeFilterFormat, typeof(GarmeriaCamera).FullName);
+                condition = string.Format(ClassTypeFilterFormat, typeof(GarmeriaCamera).FullName);
             }
             // The clause matches only the Garmeria rows, within the default filter when there is
             // one; a type with no condition keeps the default filter as it is.
-            str = string.IsNullOrEmpty(defaultFilter) || string.IsNullOrEmpty(format) ? defaultFilter + format : string.Format("({0}) AND {1}", defaultFilter, format);
-            return str;
+            return string.IsNullOrEmpty(defaultFilter) || string.IsNullOrEmpty(condition) ? defaultFilter + condition : string.Format("({0}) AND {1}", defaultFilter, condition);
         }
 
         public string[] CustomFilterProperties(Type currentType, string[] defaultFilterProperties)
