@@ -48,8 +48,7 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                Type[] typeArray = new Type[] { typeof(VideoServer), typeof(VideoCamera) };
-                return typeArray;
+                return new Type[] { typeof(VideoServer), typeof(VideoCamera) };
             }
         }
     }
