@@ -11,26 +11,24 @@ namespace CalmeLio.Object.Garmeria.Objects
     /// </summary>
     internal class CustomScope : ISyncCustomProvisioningDefiner
     {
-        private const string swhMASStateImageFilter = "[side].ClassType = '{0}'";
+        private const string ClassTypeFilterFormat = "[side].ClassType = '{0}'";
 
         public string CustomFilterClause(Type currentType, string defaultFilter)
         {
-            string str = defaultFilter;
-            string format = string.Empty;
+            string condition = string.Empty;
             // Only the two types in SupportedTypes get a ClassType condition. Any other type
             // leaves the condition empty.
             if (currentType == typeof(VideoServer))
             {
-                format = string.Format("[side].ClassType = '{0}'", typeof(GarmeriaServer).FullName);
+                condition = string.Format(ClassTypeFilterFormat, typeof(GarmeriaServer).FullName);
             }
             if (currentType == typeof(VideoCamera))
             {
-                format = string.Format("[side].ClassType = '{0}'", typeof(GarmeriaCamera).FullName);
+                condition = string.Format(ClassTypeFilterFormat, typeof(GarmeriaCamera).FullName);
             }
             // The clause matches only the Garmeria rows, within the default filter when there is
             // one; a type with no condition keeps the default filter as it is.
-            str = string.IsNullOrEmpty(defaultFilter) || string.IsNullOrEmpty(format) ? defaultFilter + format : string.Format("({0}) AND {1}", defaultFilter, format);
-            return str;
+            return string.IsNullOrEmpty(defaultFilter) || string.IsNullOrEmpty(condition) ? defaultFilter + condition : string.Format("({0}) AND {1}", defaultFilter, condition);
         }
 
         public string[] CustomFilterProperties(Type currentType, string[] defaultFilterProperties)
@@ -50,8 +48,7 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                Type[] typeArray = new Type[] { typeof(VideoServer), typeof(VideoCamera) };
-                return typeArray;
+                return new Type[] { typeof(VideoServer), typeof(VideoCamera) };
             }
         }
     }
