@@ -10,19 +10,19 @@ namespace AxWelriLix {
     /// connection fails.
     /// </summary>
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class AwelriLixEventMulticaster : WelriLix.IDigiLiveCoreEvents {
+    public class AxDigiLiveCoreEventMulticaster : WelriLix.IDigiLiveCoreEvents {
         
         /// <summary>
         /// Every raise goes through this reference, so the sink must be built with a non-null
         /// parent; a null here surfaces as a NullReferenceException on the first notification.
         /// </summary>
-        private AwelriLix parent;
+        private AxDigiLiveCore parent;
         
         /// <summary>
         /// Holds the wrapper that owns this sink and is passed on as the sender of every raised
         /// event.
         /// </summary>
-        public AwelriLixEventMulticaster(AwelriLix parent) {
+        public AxDigiLiveCoreEventMulticaster(AxDigiLiveCore parent) {
             this.parent = parent;
         }
         

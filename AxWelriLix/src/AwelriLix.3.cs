@@ -15,7 +15,7 @@ using stdole;
     /// ActiveX object exist. Calls made before then throw InvalidActiveXStateException rather than
     /// failing silently.
     /// </summary>
-    public partial class AwelriLix : AxHost {
+    public partial class AxDigiLiveCore : AxHost {
         public virtual WelriLix.TxUserFeatures GetUserFeatures() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetUserFeatures", AxHost.ActiveXInvokeKind.MethodInvoke);

@@ -11,11 +11,11 @@ namespace AxWelriLix {
     
     [DesignTimeVisibleAttribute(true), ToolboxItemAttribute(true)]
     [AxHost.ClsidAttribute("{d161f057-0007-0002-0001-ac714e603002}")]
-    public partial class AwelriLix : AxHost {
+    public partial class AxDigiLiveCore : AxHost {
         
         private IDigiLiveCore ocx;
         
-        private AwelriLixEventMulticaster eventMulticaster;
+        private AxDigiLiveCoreEventMulticaster eventMulticaster;
         
         private AxHost.ConnectionPointCookie cookie;
         
@@ -23,7 +23,7 @@ namespace AxWelriLix {
         /// The string passed to the base must match the class ID in the attribute above, or AxHost
         /// would create a different object than the designer registers.
         /// </summary>
-        public AwelriLix() : 
+        public AxDigiLiveCore() : 
                 base("d161f057-0007-0002-0001-ac714e603002") {
         }
         
@@ -1279,7 +1279,7 @@ namespace AxWelriLix {
         /// </summary>
         protected override void CreateSink() {
             try {
-                this.eventMulticaster = new AwelriLixEventMulticaster(this);
+                this.eventMulticaster = new AxDigiLiveCoreEventMulticaster(this);
                 this.cookie = new AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(WelriLix.IDigiLiveCoreEvents));
             }
             catch (System.Exception ) {

@@ -10,9 +10,9 @@ namespace Garmeria.Tests
         [Fact]
         public void ControlEventsReachTheWrappersSubscribers()
         {
-            using (AwelriLix wrapper = new AwelriLix())
+            using (AxDigiLiveCore wrapper = new AxDigiLiveCore())
             {
-                AwelriLixEventMulticaster sink = new AwelriLixEventMulticaster(wrapper);
+                AxDigiLiveCoreEventMulticaster sink = new AxDigiLiveCoreEventMulticaster(wrapper);
                 object completedBy = null;
                 wrapper.OnConnectionComplete += (sender, e) => completedBy = sender;
                 wrapper.OnConnectionStatus += (sender, e) =>
@@ -31,7 +31,7 @@ namespace Garmeria.Tests
         [Fact]
         public void WrapperMembersThrowBeforeTheControlIsAttached()
         {
-            using (AwelriLix wrapper = new AwelriLix())
+            using (AxDigiLiveCore wrapper = new AxDigiLiveCore())
             {
                 Assert.Throws<AxHost.InvalidActiveXStateException>(() => wrapper.Connect("NA:Nvr;", 4, true, false));
                 Assert.Throws<AxHost.InvalidActiveXStateException>(() => wrapper.SetMatrixSelectable(false));

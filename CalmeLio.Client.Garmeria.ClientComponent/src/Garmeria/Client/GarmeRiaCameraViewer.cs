@@ -62,7 +62,7 @@ namespace Garmeria.Client
         private IContainer components;
         private HelpProvider VideoCameraViewControlHelpProvider;
         private AxF_Main axF_Main1;
-        private AwelriLix awelriLix1;
+        private AxDigiLiveCore awelriLix1;
         private bool IsConnected = false;
         private bool ConnectServer = false;
         private int presetCount;
@@ -134,7 +134,7 @@ namespace Garmeria.Client
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GarmeRiaCameraViewer));
             this.VideoCameraViewControlHelpProvider = new System.Windows.Forms.HelpProvider();
             this.axF_Main1 = new AxMelvaVo.AxF_Main();
-            this.awelriLix1 = new AxWelriLix.AwelriLix();
+            this.awelriLix1 = new AxWelriLix.AxDigiLiveCore();
             this.recordedPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.recordedVideoTrack)).BeginInit();
             this.recordedVideoGroupBox.SuspendLayout();
@@ -314,7 +314,7 @@ namespace Garmeria.Client
                 }
                 if (awelriLix1 == null)
                 {
-                    awelriLix1 = new AwelriLix();
+                    awelriLix1 = new AxDigiLiveCore();
 
                 }
                 awelriLix1.SetContextMenus(4, 0); // Do not display Garmeria's context menu.
@@ -333,7 +333,7 @@ namespace Garmeria.Client
                 // Load set up the first one.
                 Controls.Remove(awelriLix1);
                 awelriLix1.Dispose();
-                awelriLix1 = new AwelriLix();
+                awelriLix1 = new AxDigiLiveCore();
                 awelriLix1.Dock = System.Windows.Forms.DockStyle.Fill;
                 Controls.Add(awelriLix1);
                 Controls.SetChildIndex(awelriLix1, 0);

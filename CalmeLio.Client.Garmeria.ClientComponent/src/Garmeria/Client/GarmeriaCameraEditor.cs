@@ -40,7 +40,7 @@ namespace Garmeria.Client
         private System.Windows.Forms.Button btnPreview;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label lblError;
-        private AxWelriLix.AwelriLix awelriLix1;
+        private AxWelriLix.AxDigiLiveCore awelriLix1;
 
         public GarmeriaCameraEditor()
             : base()
@@ -317,7 +317,7 @@ namespace Garmeria.Client
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GarmeriaCameraEditor));
             this.btnPreview = new System.Windows.Forms.Button();
             this.lblError = new System.Windows.Forms.Label();
-            this.awelriLix1 = new AxWelriLix.AwelriLix();
+            this.awelriLix1 = new AxWelriLix.AxDigiLiveCore();
             ((System.ComponentModel.ISupportInitialize)(this.videoCameraErrorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numberNUpDn)).BeginInit();
             this.videoCameraTabControl.SuspendLayout();
