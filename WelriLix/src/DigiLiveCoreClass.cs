@@ -648,7 +648,7 @@ namespace WelriLix
         /// The features the connected user may use on saved views (save, delete). The
         /// struct is returned by value under PreserveSig.
         /// This member and the eight after it are the ones the wrapper's view methods
-        /// (AwelriLix.3.cs) call; no caller states their DispIds, so they follow 302 in order.
+        /// (AxDigiLiveCore.Views.cs) call; no caller states their DispIds, so they follow 302 in order.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(303)]
         public virtual extern TxUserFeatures GetUserFeatures();

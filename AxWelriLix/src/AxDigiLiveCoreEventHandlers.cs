@@ -8,7 +8,7 @@ namespace AxWelriLix {
     public delegate void IDigiLiveCoreEvents_OnKeyPressEventHandler(object sender, IDigiLiveCoreEvents_OnKeyPressEvent e);
     
     /// <summary>
-    /// Each delegate pairs with one argument class in AwelriLix.cs; renaming either side
+    /// Each delegate pairs with one argument class in AxDigiLiveCoreEventMulticaster.cs; renaming either side
     /// breaks the RaiseOn methods that invoke them.
     /// </summary>
     public delegate void IDigiLiveCoreEvents_OnMatrixRemoveObjectEventHandler(object sender, IDigiLiveCoreEvents_OnMatrixRemoveObjectEvent e);
