@@ -176,10 +176,10 @@ namespace Garmeria.Tests
                 GarmeRiaCameraViewer viewer = new GarmeriaCameraClientComponent().ClientComponentViewUI as GarmeRiaCameraViewer;
                 viewer.DataObject = DriverHost.Read(host.AddCamera(host.AddServer("LvNvr"), "LvCam"));
                 window.Controls.Add(viewer);
-                Control broken = Field<Control>(viewer, "awelriLix1");
+                Control broken = Field<Control>(viewer, "axDigiLiveCore1");
                 // The new control cannot run here either, so Live still ends in its error.
                 Record.Exception(() => Field<ToolStripButton>(viewer, "toolStripButtonLive").PerformClick());
-                Control live = Field<Control>(viewer, "awelriLix1");
+                Control live = Field<Control>(viewer, "axDigiLiveCore1");
                 Assert.NotSame(broken, live);
                 Assert.Same(viewer, live.Parent);
                 Assert.Null(broken.Parent);

@@ -62,7 +62,7 @@ namespace Garmeria.Client
         private IContainer components;
         private HelpProvider VideoCameraViewControlHelpProvider;
         private AxF_Main axF_Main1;
-        private AxDigiLiveCore awelriLix1;
+        private AxDigiLiveCore axDigiLiveCore1;
         private bool IsConnected = false;
         private bool ConnectServer = false;
         private int presetCount;
@@ -108,11 +108,11 @@ namespace Garmeria.Client
                 // Unsubscribes before the ActiveX controls are disposed, so no preset click or
                 // connection callback reaches a control that has already been disposed.
                 presetDropDownBtn.DropDownItemClicked -= new ToolStripItemClickedEventHandler(presetDropDownBtn_DropDownItemClicked);
-                if (disposing && awelriLix1 != null)
+                if (disposing && axDigiLiveCore1 != null)
                 {
-                    awelriLix1.OnConnectionComplete -= new EventHandler(awelriLix1_OnConnectionComplete);
-                    awelriLix1.Disconnect();
-                    awelriLix1.Dispose();
+                    axDigiLiveCore1.OnConnectionComplete -= new EventHandler(axDigiLiveCore1_OnConnectionComplete);
+                    axDigiLiveCore1.Disconnect();
+                    axDigiLiveCore1.Dispose();
                     axF_Main1.Dispose();
                 }
             }
@@ -134,12 +134,12 @@ namespace Garmeria.Client
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GarmeRiaCameraViewer));
             this.VideoCameraViewControlHelpProvider = new System.Windows.Forms.HelpProvider();
             this.axF_Main1 = new AxMelvaVo.AxF_Main();
-            this.awelriLix1 = new AxWelriLix.AxDigiLiveCore();
+            this.axDigiLiveCore1 = new AxWelriLix.AxDigiLiveCore();
             this.recordedPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.recordedVideoTrack)).BeginInit();
             this.recordedVideoGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.axF_Main1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.awelriLix1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.axDigiLiveCore1)).BeginInit();
             this.SuspendLayout();
             // 
             // recordedPanel
@@ -165,18 +165,18 @@ namespace Garmeria.Client
             this.axF_Main1.TabIndex = 61;
             this.axF_Main1.Visible = false;
             // 
-            // awelriLix1
+            // axDigiLiveCore1
             // 
-            this.awelriLix1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.awelriLix1.Location = new System.Drawing.Point(0, 25);
-            this.awelriLix1.Name = "awelriLix1";
-            this.awelriLix1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("awelriLix1.OcxState")));
-            this.awelriLix1.Size = new System.Drawing.Size(560, 387);
-            this.awelriLix1.TabIndex = 62;
+            this.axDigiLiveCore1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.axDigiLiveCore1.Location = new System.Drawing.Point(0, 25);
+            this.axDigiLiveCore1.Name = "axDigiLiveCore1";
+            this.axDigiLiveCore1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axDigiLiveCore1.OcxState")));
+            this.axDigiLiveCore1.Size = new System.Drawing.Size(560, 387);
+            this.axDigiLiveCore1.TabIndex = 62;
             // 
             // GarmeRiaCameraViewer
             // 
-            this.Controls.Add(this.awelriLix1);
+            this.Controls.Add(this.axDigiLiveCore1);
             this.Controls.Add(this.axF_Main1);
             this.Name = "GarmeRiaCameraViewer";
             this.Size = new System.Drawing.Size(560, 434);
@@ -184,13 +184,13 @@ namespace Garmeria.Client
             this.ParentChanged += new System.EventHandler(this.GarmeriaCameraViewer_ParentChanged);
             this.Controls.SetChildIndex(this.axF_Main1, 0);
             this.Controls.SetChildIndex(this.recordedPanel, 0);
-            this.Controls.SetChildIndex(this.awelriLix1, 0);
+            this.Controls.SetChildIndex(this.axDigiLiveCore1, 0);
             this.recordedPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.recordedVideoTrack)).EndInit();
             this.recordedVideoGroupBox.ResumeLayout(false);
             this.recordedVideoGroupBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.axF_Main1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.awelriLix1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.axDigiLiveCore1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -204,12 +204,12 @@ namespace Garmeria.Client
             // display flags.
             object cameraObject = DataObject;
             // These codes are used to hide controls on the display .
-            awelriLix1.SetConfig((int)eXLConfig.CFG_INT_OSD_SHOW_ZONE_ANALYTICS, false);
-            awelriLix1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PTZ_ERROR_MESSAGES, false);
-            awelriLix1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PTZ_PROGRESS, false);
-            awelriLix1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PTZ_BUTTON, false);
-            awelriLix1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_SPEED, false);
-            awelriLix1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PRESETS_ON_MATRIX, false);
+            axDigiLiveCore1.SetConfig((int)eXLConfig.CFG_INT_OSD_SHOW_ZONE_ANALYTICS, false);
+            axDigiLiveCore1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PTZ_ERROR_MESSAGES, false);
+            axDigiLiveCore1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PTZ_PROGRESS, false);
+            axDigiLiveCore1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PTZ_BUTTON, false);
+            axDigiLiveCore1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_SPEED, false);
+            axDigiLiveCore1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PRESETS_ON_MATRIX, false);
 
         }
 
@@ -286,8 +286,8 @@ namespace Garmeria.Client
 
             try
             {
-                awelriLix1.MatrixRemoveObjects();
-                awelriLix1.Disconnect();
+                axDigiLiveCore1.MatrixRemoveObjects();
+                axDigiLiveCore1.Disconnect();
                 base.Disconnect();
             }
             catch (Exception)
@@ -312,12 +312,12 @@ namespace Garmeria.Client
                     Disconnect();
                     return;
                 }
-                if (awelriLix1 == null)
+                if (axDigiLiveCore1 == null)
                 {
-                    awelriLix1 = new AxDigiLiveCore();
+                    axDigiLiveCore1 = new AxDigiLiveCore();
 
                 }
-                awelriLix1.SetContextMenus(4, 0); // Do not display Garmeria's context menu.
+                axDigiLiveCore1.SetContextMenus(4, 0); // Do not display Garmeria's context menu.
                 toolStripButtonEmailSnapShot.Enabled = true;
                 // Passing false keeps the control's own PTZ buttons, speed, progress and error
                 // messages hidden, so the toolbar remains the only PTZ UI.
@@ -331,15 +331,15 @@ namespace Garmeria.Client
             {
                 // The broken live control is replaced in its place, set up as the designer and
                 // Load set up the first one.
-                Controls.Remove(awelriLix1);
-                awelriLix1.Dispose();
-                awelriLix1 = new AxDigiLiveCore();
-                awelriLix1.Dock = System.Windows.Forms.DockStyle.Fill;
-                Controls.Add(awelriLix1);
-                Controls.SetChildIndex(awelriLix1, 0);
-                awelriLix1.OnConnectionComplete += new EventHandler(awelriLix1_OnConnectionComplete);
+                Controls.Remove(axDigiLiveCore1);
+                axDigiLiveCore1.Dispose();
+                axDigiLiveCore1 = new AxDigiLiveCore();
+                axDigiLiveCore1.Dock = System.Windows.Forms.DockStyle.Fill;
+                Controls.Add(axDigiLiveCore1);
+                Controls.SetChildIndex(axDigiLiveCore1, 0);
+                axDigiLiveCore1.OnConnectionComplete += new EventHandler(axDigiLiveCore1_OnConnectionComplete);
                 setConfigurationMethod();
-                awelriLix1.SetContextMenus(4, 0); // Do not display Garmeria's context menu.
+                axDigiLiveCore1.SetContextMenus(4, 0); // Do not display Garmeria's context menu.
                 toolStripButtonEmailSnapShot.Enabled = true;
                 ShowOverlay(false);
                 base.Connect();
@@ -362,7 +362,7 @@ namespace Garmeria.Client
         }
         // Event raised on complete connection.
 
-        public void awelriLix1_OnConnectionComplete(object sender, EventArgs e)
+        public void axDigiLiveCore1_OnConnectionComplete(object sender, EventArgs e)
         {
             if (PresetList != null)
             {
@@ -385,13 +385,13 @@ namespace Garmeria.Client
                 int message = m.Msg;
                 switch (message)
                 {
-                    // Handles the message posted from awelriLix1_OnConnectionComplete. The
+                    // Handles the message posted from axDigiLiveCore1_OnConnectionComplete. The
                     // camera is added to the matrix only once the server connection exists, and
                     // presets can only be read after the camera is on the matrix.
                     case WM_CONNECTCOMMAND:
-                        awelriLix1.MatrixScreenStyle = 1399;
-                        awelriLix1.MatrixAddObject((int)eXLObjectType.OBJECT_TYPE_CAMERA, _Server.Name, _CameraName, -1);
-                        awelriLix1.SetMatrixSelectable(false);
+                        axDigiLiveCore1.MatrixScreenStyle = 1399;
+                        axDigiLiveCore1.MatrixAddObject((int)eXLObjectType.OBJECT_TYPE_CAMERA, _Server.Name, _CameraName, -1);
+                        axDigiLiveCore1.SetMatrixSelectable(false);
                         // LoadPresets returns an empty list if reading fails, so the loop below
                         // adds nothing rather than throwing.
                         PresetList = LoadPresets();
@@ -417,14 +417,14 @@ namespace Garmeria.Client
         }
 
         // Event raised on a change in connection status
-        private void awelriLix1_OnConnectionStatus(object sender, IDigiLiveCoreEvents_OnConnectionStatusEvent e)
+        private void axDigiLiveCore1_OnConnectionStatus(object sender, IDigiLiveCoreEvents_OnConnectionStatusEvent e)
         {
         }
         // Method to connect with the server
         private void ConnectToServer()
         {
-            awelriLix1.Disconnect();
-            awelriLix1.Connect(ConnectionString, (int)eXLObjectType.OBJECT_TYPE_MONITOR, true, false);
+            axDigiLiveCore1.Disconnect();
+            axDigiLiveCore1.Connect(ConnectionString, (int)eXLObjectType.OBJECT_TYPE_MONITOR, true, false);
         }
         #endregion
 
@@ -499,7 +499,7 @@ namespace Garmeria.Client
 
             // The snapshot is written to the temporary path before the dialog opens, so it shows
             // the frame from the moment of the click rather than after the user picks a name.
-            awelriLix1.SaveSnapshot((int)eXLShotFlags.XLSF_ALL, currentSaveFileDialog.FilterIndex, newfilename);
+            axDigiLiveCore1.SaveSnapshot((int)eXLShotFlags.XLSF_ALL, currentSaveFileDialog.FilterIndex, newfilename);
             DialogResult savedEamilSnapshot = currentSaveFileDialog.ShowDialog();
             if (savedEamilSnapshot.Equals(DialogResult.OK))
             {
@@ -615,11 +615,11 @@ namespace Garmeria.Client
                 }
             }
 
-            awelriLix1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PTZ_ERROR_MESSAGES, show);
-            awelriLix1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PTZ_PROGRESS, show);
-            awelriLix1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PTZ_BUTTON, show);
-            awelriLix1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_SPEED, show);
-            awelriLix1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PRESETS_ON_MATRIX, show);
+            axDigiLiveCore1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PTZ_ERROR_MESSAGES, show);
+            axDigiLiveCore1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PTZ_PROGRESS, show);
+            axDigiLiveCore1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PTZ_BUTTON, show);
+            axDigiLiveCore1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_SPEED, show);
+            axDigiLiveCore1.SetConfig((int)eXLConfig.CFG_INT_PTZ_SHOW_ORIGINAL_PRESETS_ON_MATRIX, show);
 
             // The connection string is rebuilt and the server reconnected only while no connection
             // is recorded. ShowOverlay resets the flag afterwards, so every overlay toggle
@@ -775,7 +775,7 @@ namespace Garmeria.Client
             {
                 // Channel 0 and the shared constant speed are used for every PTZ move, so changing
                 // PTZ_CONSTANT_SPEED affects all directions.
-                awelriLix1.PTZSimple(0, (int)eXLPTZFunction.XLPTZ_ZOOM_IN, PTZ_CONSTANT_SPEED);
+                axDigiLiveCore1.PTZSimple(0, (int)eXLPTZFunction.XLPTZ_ZOOM_IN, PTZ_CONSTANT_SPEED);
             }
             catch (Exception)
             {
@@ -786,7 +786,7 @@ namespace Garmeria.Client
         {
             try
             {
-                awelriLix1.PTZSimple(0, (int)eXLPTZFunction.XLPTZ_ZOOM_OUT, PTZ_CONSTANT_SPEED);
+                axDigiLiveCore1.PTZSimple(0, (int)eXLPTZFunction.XLPTZ_ZOOM_OUT, PTZ_CONSTANT_SPEED);
             }
             catch (Exception)
             {
@@ -797,7 +797,7 @@ namespace Garmeria.Client
         {
             try
             {
-                awelriLix1.PTZSimple(0, (int)eXLPTZFunction.XLPTZ_PAN_LEFT, PTZ_CONSTANT_SPEED);
+                axDigiLiveCore1.PTZSimple(0, (int)eXLPTZFunction.XLPTZ_PAN_LEFT, PTZ_CONSTANT_SPEED);
             }
             catch (Exception)
             {
@@ -808,7 +808,7 @@ namespace Garmeria.Client
         {
             try
             {
-                awelriLix1.PTZSimple(0, (int)eXLPTZFunction.XLPTZ_PAN_RIGHT, PTZ_CONSTANT_SPEED);
+                axDigiLiveCore1.PTZSimple(0, (int)eXLPTZFunction.XLPTZ_PAN_RIGHT, PTZ_CONSTANT_SPEED);
             }
             catch (Exception)
             {
@@ -819,7 +819,7 @@ namespace Garmeria.Client
         {
             try
             {
-                awelriLix1.PTZSimple(0, (int)eXLPTZFunction.XLPTZ_TILT_UP, PTZ_CONSTANT_SPEED);
+                axDigiLiveCore1.PTZSimple(0, (int)eXLPTZFunction.XLPTZ_TILT_UP, PTZ_CONSTANT_SPEED);
             }
             catch (Exception)
             {
@@ -830,7 +830,7 @@ namespace Garmeria.Client
         {
             try
             {
-                awelriLix1.PTZSimple(0, (int)eXLPTZFunction.XLPTZ_TILT_DOWN, PTZ_CONSTANT_SPEED);
+                axDigiLiveCore1.PTZSimple(0, (int)eXLPTZFunction.XLPTZ_TILT_DOWN, PTZ_CONSTANT_SPEED);
             }
             catch (Exception)
             {
@@ -844,12 +844,12 @@ namespace Garmeria.Client
                 TxPreset preset = new TxPreset();
                 // The count is also kept in presetCount. If a call fails partway, the list
                 // returned holds only the presets read up to that point.
-                presetCount = awelriLix1.GetPTZPresetCount(0);//Gets the preset count 
+                presetCount = axDigiLiveCore1.GetPTZPresetCount(0);//Gets the preset count 
                 SharedPreset shardPreset;
 
                 for (int i = 0; i < presetCount; i++)
                 {
-                    awelriLix1.GetPTZPreset(0, i, out preset);
+                    axDigiLiveCore1.GetPTZPreset(0, i, out preset);
                     // Each preset is listed by its numeric ID, so GotoPreset(string) can parse the
                     // menu text back into that ID.
                     shardPreset = new SharedPreset(preset.ID.ToString(), preset.ID);
@@ -881,7 +881,7 @@ namespace Garmeria.Client
             {
                 // The text must be a whole number as produced by LoadPresets; anything else makes
                 // Convert.ToInt32 throw, and the call is silently skipped.
-                awelriLix1.PTZCallPreset(0, Convert.ToInt32(preset), PRESET_CONSTANT_SPEED);
+                axDigiLiveCore1.PTZCallPreset(0, Convert.ToInt32(preset), PRESET_CONSTANT_SPEED);
             }
             catch (Exception)
             {
@@ -960,9 +960,9 @@ namespace Garmeria.Client
                     // Handlers are removed before they are added, so loading the control more than
                     // once still leaves exactly one subscription each.
                     presetDropDownBtn.DropDownItemClicked -= new ToolStripItemClickedEventHandler(presetDropDownBtn_DropDownItemClicked);
-                    awelriLix1.OnConnectionComplete -= new EventHandler(awelriLix1_OnConnectionComplete);
+                    axDigiLiveCore1.OnConnectionComplete -= new EventHandler(axDigiLiveCore1_OnConnectionComplete);
                     presetDropDownBtn.DropDownItemClicked += new ToolStripItemClickedEventHandler(presetDropDownBtn_DropDownItemClicked);
-                    awelriLix1.OnConnectionComplete += new EventHandler(awelriLix1_OnConnectionComplete);
+                    axDigiLiveCore1.OnConnectionComplete += new EventHandler(axDigiLiveCore1_OnConnectionComplete);
                     // The info button is enabled only when the data object is a camera, because
                     // its handler reads camera fields.
                     if (DataObject is VideoCamera)

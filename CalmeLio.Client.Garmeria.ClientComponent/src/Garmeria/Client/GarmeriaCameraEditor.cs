@@ -40,7 +40,7 @@ namespace Garmeria.Client
         private System.Windows.Forms.Button btnPreview;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label lblError;
-        private AxWelriLix.AxDigiLiveCore awelriLix1;
+        private AxWelriLix.AxDigiLiveCore axDigiLiveCore1;
 
         public GarmeriaCameraEditor()
             : base()
@@ -49,7 +49,7 @@ namespace Garmeria.Client
             {
                 this.InitializeComponent();
                 btnPreview.Text = Resources.CameraEditorPreviewButton;
-                this.awelriLix1.SetConfig(Constants.ConstStruct.CONFIG_SHOW_OBJECT_DESCRIPTION, false);
+                this.axDigiLiveCore1.SetConfig(Constants.ConstStruct.CONFIG_SHOW_OBJECT_DESCRIPTION, false);
             }
             catch (System.Exception ex)
             {
@@ -70,7 +70,7 @@ namespace Garmeria.Client
                 {
                     // The connection-complete handler is subscribed only for non-template cameras,
                     // so a template never builds a preview.
-                    this.awelriLix1.OnConnectionComplete += new EventHandler(awelriLix1_OnConnectionComplete);
+                    this.axDigiLiveCore1.OnConnectionComplete += new EventHandler(axDigiLiveCore1_OnConnectionComplete);
                     serverId = (DataObject as VideoCamera).ServerID;
                     server = ClientServerConnection.Instance.FindObject(typeof(GarmeriaServer), serverId) as VideoServer;
                     try
@@ -106,25 +106,25 @@ namespace Garmeria.Client
                     // example, "ab" becomes "YWI=".
                     string userName = Convert.ToBase64String(utf8.GetBytes(server.UserID));
                     string password = Convert.ToBase64String(utf8.GetBytes(server.DecodedPassword));
-                    awelriLix1.SetContextMenus(4, 0);
+                    axDigiLiveCore1.SetContextMenus(4, 0);
                     // The connection string is a list of comma-separated key:value pairs that ends
                     // with a semicolon.
                     string oConfig = "NA:" + server.Name + ",AD:" + server.IPAddress + ",PO:" + server.LivePort
                         + ",US:" + userName + ", PW:" + password + ",CM:" + 2 + ";";
                     // Disconnecting first means a repeated preview click replaces the existing
                     // session instead of adding a second one.
-                    this.awelriLix1.Disconnect();
-                    chk = awelriLix1.Connect(oConfig, 5, true, false);
+                    this.axDigiLiveCore1.Disconnect();
+                    chk = axDigiLiveCore1.Connect(oConfig, 5, true, false);
                 }
                 else
                 {
-                    this.awelriLix1.Disconnect();
+                    this.axDigiLiveCore1.Disconnect();
                 }
             }
             catch(System.Exception) { }
         }
 
-        private void awelriLix1_OnConnectionComplete(object sender, EventArgs e)
+        private void axDigiLiveCore1_OnConnectionComplete(object sender, EventArgs e)
         {
             // Posting the message defers the matrix setup until this event handler has returned,
             // and runs it through this control's message loop.
@@ -142,15 +142,15 @@ namespace Garmeria.Client
                         // form's name box, so without that box nothing is added.
                         if (cameraNameTxtBox != null)
                         {
-                            awelriLix1.MatrixRemoveObjects();
-                            awelriLix1.MatrixScreenStyle = 1399;
-                            bool chk = awelriLix1.MatrixAddObject(Constants.ConstStruct.OBJECTTYPE_CAMERA, server.Name, cameraNameTxtBox.Text.Trim(), -1);
+                            axDigiLiveCore1.MatrixRemoveObjects();
+                            axDigiLiveCore1.MatrixScreenStyle = 1399;
+                            bool chk = axDigiLiveCore1.MatrixAddObject(Constants.ConstStruct.OBJECTTYPE_CAMERA, server.Name, cameraNameTxtBox.Text.Trim(), -1);
                             // The error label is shown when the control does not accept the camera
                             // object.
                             if (!chk) { lblError.Visible = true; }
                             else { lblError.Visible = false; }
                         }
-                        awelriLix1.SetMatrixSelectable(false);
+                        axDigiLiveCore1.SetMatrixSelectable(false);
                         break;
                 }
             }
@@ -160,7 +160,7 @@ namespace Garmeria.Client
             base.WndProc(ref m);
         }
 
-        private void awelriLix1_OnConnectionStatus(object sender, IDigiLiveCoreEvents_OnConnectionStatusEvent e)
+        private void axDigiLiveCore1_OnConnectionStatus(object sender, IDigiLiveCoreEvents_OnConnectionStatusEvent e)
         {
         }
 
@@ -183,7 +183,7 @@ namespace Garmeria.Client
                 else
                 {
                     btnPreview.Enabled = false;
-                    awelriLix1.Disconnect();
+                    axDigiLiveCore1.Disconnect();
                 }
             }
             catch (System.Exception)
@@ -290,14 +290,14 @@ namespace Garmeria.Client
             try
             {
                 // The live control is left alone on the finalizer thread, where disposing is false.
-                if (disposing && awelriLix1 != null)
+                if (disposing && axDigiLiveCore1 != null)
                 {
                     // Handlers are detached before Disconnect so that no connection event reaches
                     // a control that is being torn down.
-                    awelriLix1.OnConnectionStatus -= new IDigiLiveCoreEvents_OnConnectionStatusEventHandler(awelriLix1_OnConnectionStatus);
-                    awelriLix1.OnConnectionComplete -= new EventHandler(awelriLix1_OnConnectionComplete);
-                    awelriLix1.Disconnect();
-                    awelriLix1.Dispose();
+                    axDigiLiveCore1.OnConnectionStatus -= new IDigiLiveCoreEvents_OnConnectionStatusEventHandler(axDigiLiveCore1_OnConnectionStatus);
+                    axDigiLiveCore1.OnConnectionComplete -= new EventHandler(axDigiLiveCore1_OnConnectionComplete);
+                    axDigiLiveCore1.Disconnect();
+                    axDigiLiveCore1.Dispose();
                 }
             }
             catch (System.Exception) { }
@@ -317,12 +317,12 @@ namespace Garmeria.Client
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GarmeriaCameraEditor));
             this.btnPreview = new System.Windows.Forms.Button();
             this.lblError = new System.Windows.Forms.Label();
-            this.awelriLix1 = new AxWelriLix.AxDigiLiveCore();
+            this.axDigiLiveCore1 = new AxWelriLix.AxDigiLiveCore();
             ((System.ComponentModel.ISupportInitialize)(this.videoCameraErrorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numberNUpDn)).BeginInit();
             this.videoCameraTabControl.SuspendLayout();
             this.generalTabPage.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.awelriLix1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.axDigiLiveCore1)).BeginInit();
             this.SuspendLayout();
             // 
             // numberLbl
@@ -345,9 +345,9 @@ namespace Garmeria.Client
             // 
             this.generalTabPage.Controls.Add(this.btnPreview);
             this.generalTabPage.Controls.Add(this.lblError);
-            this.generalTabPage.Controls.Add(this.awelriLix1);
+            this.generalTabPage.Controls.Add(this.axDigiLiveCore1);
             this.generalTabPage.Size = new System.Drawing.Size(550, 390);
-            this.generalTabPage.Controls.SetChildIndex(this.awelriLix1, 0);
+            this.generalTabPage.Controls.SetChildIndex(this.axDigiLiveCore1, 0);
             this.generalTabPage.Controls.SetChildIndex(this.lblError, 0);
             this.generalTabPage.Controls.SetChildIndex(this.btnPreview, 0);
             this.generalTabPage.Controls.SetChildIndex(this.cameraTypeLbl, 0);
@@ -377,13 +377,13 @@ namespace Garmeria.Client
             this.lblError.Text = "\"Failed to connect!!\"";
             this.lblError.Visible = false;
             // 
-            // awelriLix1
+            // axDigiLiveCore1
             // 
-            this.awelriLix1.Location = new System.Drawing.Point(40, 140);
-            this.awelriLix1.Name = "awelriLix1";
-            this.awelriLix1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("awelriLix1.OcxState")));
-            this.awelriLix1.Size = new System.Drawing.Size(477, 235);
-            this.awelriLix1.TabIndex = 8;
+            this.axDigiLiveCore1.Location = new System.Drawing.Point(40, 140);
+            this.axDigiLiveCore1.Name = "axDigiLiveCore1";
+            this.axDigiLiveCore1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axDigiLiveCore1.OcxState")));
+            this.axDigiLiveCore1.Size = new System.Drawing.Size(477, 235);
+            this.axDigiLiveCore1.TabIndex = 8;
             // 
             // GarmeriaCameraEditor
             // 
@@ -395,7 +395,7 @@ namespace Garmeria.Client
             ((System.ComponentModel.ISupportInitialize)(this.numberNUpDn)).EndInit();
             this.videoCameraTabControl.ResumeLayout(false);
             this.generalTabPage.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.awelriLix1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.axDigiLiveCore1)).EndInit();
             this.ResumeLayout(false);
 
         }
