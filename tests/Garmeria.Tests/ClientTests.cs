@@ -66,7 +66,7 @@ namespace Garmeria.Tests
             GarmeriaCameraClientComponent component = new GarmeriaCameraClientComponent();
             Assert.Equal(typeof(GarmeriaServer), component.ServerType);
             Assert.IsType<GarmeriaCameraEditor>(EditUI(component));
-            Assert.IsType<GarmeRiaCameraViewer>(component.ClientComponentViewUI);
+            Assert.IsType<GarmeriaCameraViewer>(component.ClientComponentViewUI);
         }
 
         [Fact]
@@ -156,7 +156,7 @@ namespace Garmeria.Tests
                 {
                     using (Form window = new Form())
                     {
-                        GarmeRiaCameraViewer viewer = new GarmeriaCameraClientComponent().ClientComponentViewUI as GarmeRiaCameraViewer;
+                        GarmeriaCameraViewer viewer = new GarmeriaCameraClientComponent().ClientComponentViewUI as GarmeriaCameraViewer;
                         viewer.DataObject = DriverHost.Read(shown);
                         window.Controls.Add(viewer);
                         viewer.ServerConnectionString();
@@ -173,7 +173,7 @@ namespace Garmeria.Tests
             using (DriverHost host = new DriverHost())
             using (Form window = new Form())
             {
-                GarmeRiaCameraViewer viewer = new GarmeriaCameraClientComponent().ClientComponentViewUI as GarmeRiaCameraViewer;
+                GarmeriaCameraViewer viewer = new GarmeriaCameraClientComponent().ClientComponentViewUI as GarmeriaCameraViewer;
                 viewer.DataObject = DriverHost.Read(host.AddCamera(host.AddServer("LvNvr"), "LvCam"));
                 window.Controls.Add(viewer);
                 Control broken = Field<Control>(viewer, "awelriLix1");

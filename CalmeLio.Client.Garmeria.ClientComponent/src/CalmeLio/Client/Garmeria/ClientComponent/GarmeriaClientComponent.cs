@@ -44,7 +44,7 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
             {
                 // A new viewer control is created on every get, so each opened view has its own
                 // instance.
-                return new global::Garmeria.Client.GarmeRiaCameraViewer();
+                return new global::Garmeria.Client.GarmeriaCameraViewer();
             }
         }
         #endregion

@@ -28,7 +28,7 @@ namespace Garmeria.Client
     /// <summary>
     /// This class has implementation of  GarmeriaCameraViewer functionality
     /// </summary>
-    public class GarmeRiaCameraViewer : VideoCameraViewControl
+    public class GarmeriaCameraViewer : VideoCameraViewControl
     {
         #region DllImport to post message
 
@@ -73,7 +73,7 @@ namespace Garmeria.Client
        /// <summary>
         ///  Initializes a new instance of the class.
         /// </summary>
-        public GarmeRiaCameraViewer()
+        public GarmeriaCameraViewer()
         {
             try
             {
@@ -131,7 +131,7 @@ namespace Garmeria.Client
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GarmeRiaCameraViewer));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GarmeriaCameraViewer));
             this.VideoCameraViewControlHelpProvider = new System.Windows.Forms.HelpProvider();
             this.axF_Main1 = new AxMelvaVo.AxF_Main();
             this.awelriLix1 = new AxWelriLix.AwelriLix();
@@ -174,13 +174,13 @@ namespace Garmeria.Client
             this.awelriLix1.Size = new System.Drawing.Size(560, 387);
             this.awelriLix1.TabIndex = 62;
             // 
-            // GarmeRiaCameraViewer
+            // GarmeriaCameraViewer
             // 
             this.Controls.Add(this.awelriLix1);
             this.Controls.Add(this.axF_Main1);
-            this.Name = "GarmeRiaCameraViewer";
+            this.Name = "GarmeriaCameraViewer";
             this.Size = new System.Drawing.Size(560, 434);
-            this.Load += new System.EventHandler(this.GarmeRiaCameraViewer_Load);
+            this.Load += new System.EventHandler(this.GarmeriaCameraViewer_Load);
             this.ParentChanged += new System.EventHandler(this.GarmeriaCameraViewer_ParentChanged);
             this.Controls.SetChildIndex(this.axF_Main1, 0);
             this.Controls.SetChildIndex(this.recordedPanel, 0);
@@ -950,7 +950,7 @@ namespace Garmeria.Client
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void GarmeRiaCameraViewer_Load(object sender, EventArgs e)
+        private void GarmeriaCameraViewer_Load(object sender, EventArgs e)
         {
             try
             {
