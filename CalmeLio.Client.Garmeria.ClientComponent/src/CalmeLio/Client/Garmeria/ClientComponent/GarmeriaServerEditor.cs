@@ -64,9 +64,9 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
             try
             {
                 // Templates skip every check below and go straight to the base save.
-                if (!((this.DataObject as GarmeriaServer) as VideoServer).Template)
+                if (!(this.DataObject as GarmeriaServer).Template)
                 {
-                    if (((this.DataObject as GarmeriaServer) as VideoServer).Enabled)
+                    if ((this.DataObject as GarmeriaServer).Enabled)
                     {
 
                         if (!SoftwareHouse.CrossFire.Common.VideoObjects.Validation.VerifyIPAddress(IPAddress.Text))
@@ -172,20 +172,20 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
 
             try
             {
-                GarmeriaServer dispayServer = null;
+                GarmeriaServer server = null;
                 if (this.DataObject != null && this.DataObject is GarmeriaServer)
                 {
-                    dispayServer = this.DataObject as GarmeriaServer;
+                    server = this.DataObject as GarmeriaServer;
                 }
 
                 digiCamNumbers = new List<int>();
-                if (dispayServer != null && dispayServer.Container.Count > 0)
+                if (server != null && server.Container.Count > 0)
                 {
-                    for (var i = 0; i < dispayServer.Container.Count; i++)
+                    for (var i = 0; i < server.Container.Count; i++)
                     {
-                        if (dispayServer.Container[i] is GarmeriaCamera)
+                        if (server.Container[i] is GarmeriaCamera)
                         {
-                            GarmeriaCamera cam = dispayServer.Container[i] as GarmeriaCamera;
+                            GarmeriaCamera cam = server.Container[i] as GarmeriaCamera;
                             // The list holds upper-case names, so the check ignores case and each
                             // name is added once with one number.
                             if (!strGarmeriaCameraList.Contains("'" + cam.Name.ToUpper() + "'"))
@@ -221,7 +221,7 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
                         // The camera is put into the matrix so PTZAvailable(0) checks it; this
                         // relies on the newly added camera being at position 0.
                         core.MatrixScreenStyle = 1399;
-                        core.MatrixAddObject(4, (dispayServer as IVideoServer).Name, plugCam.Name, -1);
+                        core.MatrixAddObject(Constants.ConstStruct.OBJECTTYPE_CAMERA, server.Name, plugCam.Name, -1);
 
                         if (core.PTZAvailable(0))
                         {
