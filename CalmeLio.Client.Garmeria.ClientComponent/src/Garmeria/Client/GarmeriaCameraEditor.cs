@@ -214,8 +214,8 @@ namespace Garmeria.Client
             {
                 VideoCamera camera = DataObject as VideoCamera;
                 server = ClientServerConnection.Instance.FindObject(typeof(GarmeriaServer), serverId) as VideoServer;
-                List<int> number = new  List<int>();
-                string name = "";
+                List<int> cameraNumbers = new  List<int>();
+                string cameraNames = "";
                 // Templates skip numbering and address copying but still have their camera type
                 // set below.
                 if(camera.Template == false)
@@ -230,10 +230,10 @@ namespace Garmeria.Client
                                 // Each distinct name on the server is counted once. The
                                 // accumulated list holds quoted, upper-cased names, such as
                                 // 'CAM1';'CAM2';.
-                                if (!name.Contains("'" + cam.Name.ToUpper() + "'"))
+                                if (!cameraNames.Contains("'" + cam.Name.ToUpper() + "'"))
                                 {
-                                    name += "'" + cam.Name.ToUpper() + "';";
-                                    number.Add(cam.Number);
+                                    cameraNames += "'" + cam.Name.ToUpper() + "';";
+                                    cameraNumbers.Add(cam.Number);
                                 }
                             }
                         }
@@ -243,8 +243,8 @@ namespace Garmeria.Client
                     // camera already saved keeps its number.
                     if (camera.State == SoftwareHouse.CrossFire.Common.DataServiceLayer.ObjectState.New)
                     {
-                        camera.Number = number.Count + 1;
-                        while (number.Contains(camera.Number))
+                        camera.Number = cameraNumbers.Count + 1;
+                        while (cameraNumbers.Contains(camera.Number))
                         {
                             camera.Number++;
                         }
