@@ -237,11 +237,11 @@ namespace Garmeria.Client
 
                     serverName = _Server.Name; //Server Name
                     serverIpAddress = _Server.IPAddress; // Server IP address
-                    ASCIIEncoding textConveter = new ASCIIEncoding();
-                    userName = Convert.ToBase64String(textConveter.GetBytes(_Server.UserID));
+                    ASCIIEncoding asciiEncoding = new ASCIIEncoding();
+                    userName = Convert.ToBase64String(asciiEncoding.GetBytes(_Server.UserID));
                     if (_Server.DecodedPassword != null)
                     {
-                        passWord = Convert.ToBase64String(textConveter.GetBytes(_Server.DecodedPassword));
+                        passWord = Convert.ToBase64String(asciiEncoding.GetBytes(_Server.DecodedPassword));
 
                     }
 
@@ -268,16 +268,16 @@ namespace Garmeria.Client
         /// <returns></returns>
         public string GetCultureInfo()
         {
-            string currntCultureInfo = string.Empty;
+            string cultureName = string.Empty;
             try
             {
-                currntCultureInfo = System.Globalization.CultureInfo.CurrentCulture.Name; // Get current Region Language
+                cultureName = System.Globalization.CultureInfo.CurrentCulture.Name; // Get current Region Language
                
             }
             catch (Exception)
             {
             }
-            return currntCultureInfo;
+            return cultureName;
         }
         #region Override Methods
 
@@ -382,8 +382,7 @@ namespace Garmeria.Client
             int i;
             try
             {
-                int message = m.Msg;
-                switch (message)
+                switch (m.Msg)
                 {
                     // Handles the message posted from awelriLix1_OnConnectionComplete. The
                     // camera is added to the matrix only once the server connection exists, and
@@ -467,17 +466,17 @@ namespace Garmeria.Client
             var currentSaveFileDialog = new SaveFileDialog();
 
             string newfilename = "";
-            string desktop;
+            string documentsFolder;
             try
             {
-                desktop = "";
-                desktop = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                documentsFolder = "";
+                documentsFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
                 // The temporary name uses the current tick count, which keeps successive snapshots
                 // from overwriting each other in the Documents folder.
                 var fileName = "snapshot" + DateTime.Now.Ticks;
 
-                newfilename = Path.Combine(desktop, fileName);
+                newfilename = Path.Combine(documentsFolder, fileName);
             }
             catch (Exception)
             {
@@ -500,8 +499,8 @@ namespace Garmeria.Client
             // The snapshot is written to the temporary path before the dialog opens, so it shows
             // the frame from the moment of the click rather than after the user picks a name.
             awelriLix1.SaveSnapshot((int)eXLShotFlags.XLSF_ALL, currentSaveFileDialog.FilterIndex, newfilename);
-            DialogResult savedEamilSnapshot = currentSaveFileDialog.ShowDialog();
-            if (savedEamilSnapshot.Equals(DialogResult.OK))
+            DialogResult saveResult = currentSaveFileDialog.ShowDialog();
+            if (saveResult.Equals(DialogResult.OK))
             {
                 try
                 {
@@ -681,9 +680,9 @@ namespace Garmeria.Client
         {
             string condition = string.Empty;
             VideoCamera cameraModel = null;
-            DataServiceCollection serverSession = null;
+            DataServiceCollection timeZones = null;
             string serverTimeZoneID = string.Empty;
-            System.TimeZoneInfo serverTime = null;
+            System.TimeZoneInfo serverTimeZone = null;
             try
             {
                 string regionalLang = GetCultureInfo();
@@ -695,16 +694,16 @@ namespace Garmeria.Client
                 // playback control works in server time. The zone is read from the server's
                 // TimeZone record, and its StandardName must match a Windows time-zone ID, or
                 // FindSystemTimeZoneById throws and playback is not set up.
-                serverSession = ClientServerConnection.Instance.FindCollection(typeof(SoftwareHouse.CrossFire.Common.Objects.TimeZone), condition, _Server.TimeZoneID) as DataServiceCollection;
-                serverTimeZoneID = (serverSession[0] as SoftwareHouse.CrossFire.Common.Objects.TimeZone).StandardName;
-                serverTime = TimeZoneInfo.FindSystemTimeZoneById(serverTimeZoneID);
+                timeZones = ClientServerConnection.Instance.FindCollection(typeof(SoftwareHouse.CrossFire.Common.Objects.TimeZone), condition, _Server.TimeZoneID) as DataServiceCollection;
+                serverTimeZoneID = (timeZones[0] as SoftwareHouse.CrossFire.Common.Objects.TimeZone).StandardName;
+                serverTimeZone = TimeZoneInfo.FindSystemTimeZoneById(serverTimeZoneID);
                 // ConvertTime uses the Kind of the incoming value; a Local or Unspecified value is
                 // treated as local time before it is converted.
-                DateTime _startDateTime = TimeZoneInfo.ConvertTime(startDateTime, serverTime);
-                DateTime _endDateTime = TimeZoneInfo.ConvertTime(endDateTime, serverTime);
+                DateTime serverStartDateTime = TimeZoneInfo.ConvertTime(startDateTime, serverTimeZone);
+                DateTime serverEndDateTime = TimeZoneInfo.ConvertTime(endDateTime, serverTimeZone);
                 axF_Main1.ConnectionString = this.ConnectionString;
-                axF_Main1.PlaybackInitialDateTime = _startDateTime;
-                axF_Main1.PlaybackFinalDateTime = _endDateTime;
+                axF_Main1.PlaybackInitialDateTime = serverStartDateTime;
+                axF_Main1.PlaybackFinalDateTime = serverEndDateTime;
                 // Playback loads only this camera on this server, and the screen style matches the
                 // live matrix style set in WndProc.
                 axF_Main1.AutoLoadCameras = "NA:" + cameraModel.Name + ",SV:" + _Server.Name;
@@ -845,15 +844,15 @@ namespace Garmeria.Client
                 // The count is also kept in presetCount. If a call fails partway, the list
                 // returned holds only the presets read up to that point.
                 presetCount = awelriLix1.GetPTZPresetCount(0);//Gets the preset count 
-                SharedPreset shardPreset;
+                SharedPreset sharedPreset;
 
                 for (int i = 0; i < presetCount; i++)
                 {
                     awelriLix1.GetPTZPreset(0, i, out preset);
                     // Each preset is listed by its numeric ID, so GotoPreset(string) can parse the
                     // menu text back into that ID.
-                    shardPreset = new SharedPreset(preset.ID.ToString(), preset.ID);
-                    returnPresetList.Add(shardPreset);
+                    sharedPreset = new SharedPreset(preset.ID.ToString(), preset.ID);
+                    returnPresetList.Add(sharedPreset);
                 }
             }
             catch (Exception)
