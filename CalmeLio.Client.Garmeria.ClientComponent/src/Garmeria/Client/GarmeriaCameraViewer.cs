@@ -862,13 +862,11 @@ namespace Garmeria.Client
         }
         private string PresetURL(string IpAddress, int RemotePort, string CameraName, int PresetValue)
         {
-            string presetURL = "";
             // Builds the server's HTTP preset-call URL. The camera name is URL-encoded, so names
             // containing spaces or '&' keep the query intact.
-            presetURL = "http://" + IpAddress + ":" + RemotePort +
+            return "http://" + IpAddress + ":" + RemotePort +
                "/Interface/Cameras/PTZ/CallPreset?Camera=" + Uri.EscapeDataString(CameraName) +
               "&Value=" + PresetValue + "&Speed=90" + "&ResponseFormat=Text";
-            return presetURL;
         }
         /// <summary>
         ///  To load the presets in UI

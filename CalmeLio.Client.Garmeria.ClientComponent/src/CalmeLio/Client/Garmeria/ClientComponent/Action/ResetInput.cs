@@ -29,8 +29,7 @@ namespace CalmeLio.Client.Garmeria.ClientComponent.Action
             get
             {
                 // Adds nothing to the base editor; it is passed through unchanged.
-                System.Windows.Forms.Control result = base.Editor;
-                return result;
+                return base.Editor;
             }
         }
     }
