@@ -166,7 +166,7 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
             System.Collections.Generic.IList<SharedVideoCamera> lstSharedCameras = new System.Collections.Generic.List<SharedVideoCamera>();
             int index = 0;
             string strGarmeriaCameraList = "";
-            int j = 0;
+            int cameraNumber = 0;
             int myCamNumber = 0;
             List<int> digiCamNumbers = null;
 
@@ -204,7 +204,7 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
                 // returns an empty list.
                 for (index = 0; index < cameraCount; index++)
                 {
-                    j = 0;
+                    cameraNumber = 0;
 
                     TxCamera plugCam = new TxCamera();
                     core.GetCamera(index, out plugCam);
@@ -237,25 +237,25 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
                         if (!strGarmeriaCameraList.Contains("'" + plugCam.Name.ToUpper() + "'"))//<== skips existing cameras
                         {
                             // Camera numbers start at the device index; if that index is already
-                            // taken, j climbs from 1 until it hits an unused number. Example:
-                            // numbers {0,2,3} are taken and index is 2, so j tries 1, which is
-                            // free. Index 0 is never tried in this search.
+                            // taken, cameraNumber climbs from 1 until it hits an unused number.
+                            // Example: numbers {0,2,3} are taken and index is 2, so cameraNumber
+                            // tries 1, which is free. Index 0 is never tried in this search.
                             if (digiCamNumbers.Contains(index))
                             {
                                 do
                                 {
-                                    j++;
-                                } while (digiCamNumbers.Contains(j));
+                                    cameraNumber++;
+                                } while (digiCamNumbers.Contains(cameraNumber));
                             }
                             else
                             {
-                                j = index;
+                                cameraNumber = index;
                             }
-                            c.Number = j;
+                            c.Number = cameraNumber;
                             lstSharedCameras.Add(c);
                             // Recording the number here keeps later cameras in the same import
                             // from getting it, so numbers stay unique within one list.
-                            digiCamNumbers.Add(j);
+                            digiCamNumbers.Add(cameraNumber);
                         }
                     }
 
