@@ -64,9 +64,9 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
             try
             {
                 // Templates skip every check below and go straight to the base save.
-                if (!((this.DataObject as GarmeriaServer) as VideoServer).Template)
+                if (!(this.DataObject as GarmeriaServer).Template)
                 {
-                    if (((this.DataObject as GarmeriaServer) as VideoServer).Enabled)
+                    if ((this.DataObject as GarmeriaServer).Enabled)
                     {
 
                         if (!SoftwareHouse.CrossFire.Common.VideoObjects.Validation.VerifyIPAddress(IPAddress.Text))
@@ -166,26 +166,26 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
             System.Collections.Generic.IList<SharedVideoCamera> lstSharedCameras = new System.Collections.Generic.List<SharedVideoCamera>();
             int index = 0;
             string strGarmeriaCameraList = "";
-            int j = 0;
+            int cameraNumber = 0;
             int myCamNumber = 0;
             List<int> digiCamNumbers = null;
 
             try
             {
-                GarmeriaServer dispayServer = null;
+                GarmeriaServer server = null;
                 if (this.DataObject != null && this.DataObject is GarmeriaServer)
                 {
-                    dispayServer = this.DataObject as GarmeriaServer;
+                    server = this.DataObject as GarmeriaServer;
                 }
 
                 digiCamNumbers = new List<int>();
-                if (dispayServer != null && dispayServer.Container.Count > 0)
+                if (server != null && server.Container.Count > 0)
                 {
-                    for (var i = 0; i < dispayServer.Container.Count; i++)
+                    for (var i = 0; i < server.Container.Count; i++)
                     {
-                        if (dispayServer.Container[i] is GarmeriaCamera)
+                        if (server.Container[i] is GarmeriaCamera)
                         {
-                            GarmeriaCamera cam = dispayServer.Container[i] as GarmeriaCamera;
+                            GarmeriaCamera cam = server.Container[i] as GarmeriaCamera;
                             // The list holds upper-case names, so the check ignores case and each
                             // name is added once with one number.
                             if (!strGarmeriaCameraList.Contains("'" + cam.Name.ToUpper() + "'"))
@@ -204,7 +204,7 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
                 // returns an empty list.
                 for (index = 0; index < cameraCount; index++)
                 {
-                    j = 0;
+                    cameraNumber = 0;
 
                     TxCamera plugCam = new TxCamera();
                     core.GetCamera(index, out plugCam);
@@ -221,7 +221,7 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
                         // The camera is put into the matrix so PTZAvailable(0) checks it; this
                         // relies on the newly added camera being at position 0.
                         core.MatrixScreenStyle = 1399;
-                        core.MatrixAddObject(4, (dispayServer as IVideoServer).Name, plugCam.Name, -1);
+                        core.MatrixAddObject(Constants.ConstStruct.OBJECTTYPE_CAMERA, server.Name, plugCam.Name, -1);
 
                         if (core.PTZAvailable(0))
                         {
@@ -237,25 +237,25 @@ namespace CalmeLio.Client.Garmeria.ClientComponent
                         if (!strGarmeriaCameraList.Contains("'" + plugCam.Name.ToUpper() + "'"))//<== skips existing cameras
                         {
                             // Camera numbers start at the device index; if that index is already
-                            // taken, j climbs from 1 until it hits an unused number. Example:
-                            // numbers {0,2,3} are taken and index is 2, so j tries 1, which is
-                            // free. Index 0 is never tried in this search.
+                            // taken, cameraNumber climbs from 1 until it hits an unused number.
+                            // Example: numbers {0,2,3} are taken and index is 2, so cameraNumber
+                            // tries 1, which is free. Index 0 is never tried in this search.
                             if (digiCamNumbers.Contains(index))
                             {
                                 do
                                 {
-                                    j++;
-                                } while (digiCamNumbers.Contains(j));
+                                    cameraNumber++;
+                                } while (digiCamNumbers.Contains(cameraNumber));
                             }
                             else
                             {
-                                j = index;
+                                cameraNumber = index;
                             }
-                            c.Number = j;
+                            c.Number = cameraNumber;
                             lstSharedCameras.Add(c);
                             // Recording the number here keeps later cameras in the same import
                             // from getting it, so numbers stay unique within one list.
-                            digiCamNumbers.Add(j);
+                            digiCamNumbers.Add(cameraNumber);
                         }
                     }
 
