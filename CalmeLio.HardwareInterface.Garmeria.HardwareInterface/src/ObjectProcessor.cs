@@ -31,8 +31,8 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
     {
 
         private VideoCamera Camera;
-        private int _preAT; // Pre alarm time
-        private int _postAT;// Post alarm time
+        private int _preAlarmTime; // Pre alarm time
+        private int _postAlarmTime;// Post alarm time
         private object _csServerPollLock = new object();
 
         public ObjectProcessor()
@@ -106,8 +106,8 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                 Trace.WriteLine("DoCameraRecord called");
                 // These values are kept in fields but only the pre-alarm time is used in this
                 // method.
-                _postAT = postAlarmTime;
-                _preAT = preAlarmTime;
+                _postAlarmTime = postAlarmTime;
+                _preAlarmTime = preAlarmTime;
                 // Shifts the current time back by the pre-alarm seconds; with preAlarmTime 10 at
                 // 12:00:30 this gives 12:00:20, and recording is flagged only if that moment is
                 // later than the camera's last record end time, so an alarm inside a recording
