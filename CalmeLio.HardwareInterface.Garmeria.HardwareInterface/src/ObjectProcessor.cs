@@ -293,10 +293,10 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             {
                 // Cancelled and denied actions never count as executed, even if this flag were set
                 // elsewhere.
-                bool state_Exec = (state == ManualActionStatus.Executed);
-                JournalLogActionCode code_Temp;              
-                int code_Int;              
-                string code_Str = string.Empty;
+                bool executed = (state == ManualActionStatus.Executed);
+                JournalLogActionCode journalCode;              
+                int codeNumber;              
+                string codeText = string.Empty;
 
                 lock (_lock)
                 {
@@ -304,18 +304,18 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                     // code is kept as text so it can be shown as the denial reason.
                     if (state == ManualActionStatus.Cancelled || state == ManualActionStatus.Denied)
                     {
-                        code_Temp = JournalLogActionCode.ActionCanceledByOperator;
-                        code_Str = code.ToString();
-                        state_Exec = false;
+                        journalCode = JournalLogActionCode.ActionCanceledByOperator;
+                        codeText = code.ToString();
+                        executed = false;
                     }
                     else if (state == ManualActionStatus.Failed)
                     {
-                        code_Temp = JournalLogActionCode.ActionFailed;                        
-                        code_Str = code.ToString();
+                        journalCode = JournalLogActionCode.ActionFailed;                        
+                        codeText = code.ToString();
                     }
                     else
                     {
-                        code_Temp = code;                        
+                        journalCode = code;                        
                     }
                    
                     // A null journal object is created on demand; otherwise the previous message
@@ -352,23 +352,23 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                     #region Message Items
                     // Preset failures caused by a time window record both ends of the window so
                     // the operator can see why the preset was refused.
-                    if (code_Temp == JournalLogActionCode.PresetFailedTimeBetween)
+                    if (journalCode == JournalLogActionCode.PresetFailedTimeBetween)
                     {
                         _journalLog.AddMessageItem(JournalXmlTagManualAction.StartTime.ToString(), action.StartTime);
                         _journalLog.AddMessageItem(JournalXmlTagManualAction.EndTime.ToString(), action.EndTime);
                     }
                     // Cancelled and failed entries name the action's own class type and carry the
                     // denial text; all other entries name the target's class type instead.
-                    if (code_Temp == JournalLogActionCode.ActionCanceledByOperator
-                        || code_Temp == (JournalLogActionCode.ActionFailed))
+                    if (journalCode == JournalLogActionCode.ActionCanceledByOperator
+                        || journalCode == (JournalLogActionCode.ActionFailed))
                     {
                         _journalLog.AddObjectType(JournalXmlTagManualAction.ActionName.ToString(), action.ObjectKey.ClassType);
-                        _journalLog.AddMessageItem(JournalXmlTagManualAction.DenialInformation.ToString(), code_Str);
+                        _journalLog.AddMessageItem(JournalXmlTagManualAction.DenialInformation.ToString(), codeText);
                     }
                     else
                     {
                         _journalLog.AddObjectType(JournalXmlTagManualAction.ActionName.ToString(), targetKey.ClassType);
-                        if (state_Exec)
+                        if (executed)
                         {
                             _journalLog.AddMessageItem(JournalXmlTagManualAction.StartTime.ToString(), action.StartTime);
                         }
@@ -391,20 +391,20 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                     // while the text still names the specific code passed in.
                     if (state == ManualActionStatus.Executed)
                     {
-                        code_Int = (int)JournalLogActionCode.ActionExecuted;
+                        codeNumber = (int)JournalLogActionCode.ActionExecuted;
                     }
                     else
                     {
-                        code_Int = (int)code_Temp;
+                        codeNumber = (int)journalCode;
                     }
 
                     // Cancelled or denied actions build a message but never send it, so nothing
                     // about them reaches the journal.
-                    if (code_Temp != JournalLogActionCode.ActionCanceledByOperator)
+                    if (journalCode != JournalLogActionCode.ActionCanceledByOperator)
                     {
                         _journalLog.SetMessageCode(JournalXmlTagManualAction.ActionCode.ToString(),
-                                               code_Temp.ToString(),
-                                               code_Int);
+                                               journalCode.ToString(),
+                                               codeNumber);
                         ObjectCreatedEventArgs e = new ObjectCreatedEventArgs(typeof(GarmeriaJournalLog), Guid.NewGuid(), "");
                         // The filled journal object is handed to the client interface engine's
                         // Notify service; the lock is still held so the shared object cannot be
@@ -487,11 +487,11 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
         /// <summary>
         /// Journal camera state change
         /// </summary>
-        /// <param name="type">Camera object</param>
+        /// <param name="camera">Camera object</param>
         /// <param name="journalLogStateCode">Camera state code</param>
         /// <param name="dateTime">Time stamp</param>
         /// <param name="journalLogOption">Journal persist option</param>
-        public static void JournalObjectStateChangedCamera(GarmeriaCamera type,
+        public static void JournalObjectStateChangedCamera(GarmeriaCamera camera,
          GarmeriaCameraLog journalLogStateCode, DateTime dateTime, JournalLogProcessControlEnum journalLogOption)
         {
             string log;
@@ -524,13 +524,13 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                     _journalLog.ServerDateTime = DateTime.Now;
                     // The caller's persist option controls how this state change entry is stored.
                     _journalLog.PersistOption = journalLogOption;
-                    _journalLog.PrimaryObjectKey = type.ObjectKey;
-                    _journalLog.PrimaryObjectName = type.Name;
+                    _journalLog.PrimaryObjectKey = camera.ObjectKey;
+                    _journalLog.PrimaryObjectName = camera.Name;
                     
                     _journalLog.AddMessageItem(JournalXmlTagObjectChangedState.StateChangeType.ToString(),
                                                JournalLogStateChangeMethodCode.Automatic.ToString());
                     _journalLog.AddObjectType(JournalXmlTagObjectChangedState.CrossfireObjectType.ToString(),
-                                              type.GetType());
+                                              camera.GetType());
                     #endregion
 
                     _journalLog.SetMessageCode(JournalXmlTagObjectChangedState.StateChangeCode.ToString(),
