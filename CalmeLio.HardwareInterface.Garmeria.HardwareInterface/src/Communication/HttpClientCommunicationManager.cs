@@ -35,7 +35,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
         private System.Timers.Timer _reconnectTimer;
         private readonly object _csReconnectLock = new object();
         private Queue _alarmQueue;
-        private Queue _sycAlarmQueue;
+        private Queue _syncAlarmQueue;
         private bool _abortAlarmEndThread;
         private int _alarmEndTime;
 
@@ -72,7 +72,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                 _alarmQueue = new Queue();
                 // ParsePacket enqueues alarms and ReadAlarms consumes them on another thread, so
                 // go through this wrapper.
-                _sycAlarmQueue = Queue.Synchronized(_alarmQueue);
+                _syncAlarmQueue = Queue.Synchronized(_alarmQueue);
             }
             catch (Exception ex)
             {
@@ -186,9 +186,9 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                     _alarmQueue.Clear();
                 }
 
-                if (_sycAlarmQueue != null)
+                if (_syncAlarmQueue != null)
                 {
-                    _sycAlarmQueue.Clear();
+                    _syncAlarmQueue.Clear();
                 }
             }
             catch (Exception ex)
@@ -468,7 +468,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                                 objAlarm.AlarmName = AlarmType.COMMUNICATION_FAILURE;
                                 objAlarm.objectID = numericCameraObject.ObjectID;
 
-                                _sycAlarmQueue.Enqueue(objAlarm);
+                                _syncAlarmQueue.Enqueue(objAlarm);
 
                             }
 
@@ -499,7 +499,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                                 objAlarm.objectID = numericCameraObject.ObjectID;
 
 
-                                _sycAlarmQueue.Enqueue(objAlarm);
+                                _syncAlarmQueue.Enqueue(objAlarm);
 
                             }
                             break;
@@ -527,7 +527,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                                 objAlarm.objectID = numericCameraObject.ObjectID;
 
 
-                                _sycAlarmQueue.Enqueue(objAlarm);
+                                _syncAlarmQueue.Enqueue(objAlarm);
                             }
                             break;
 
@@ -658,11 +658,11 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                 try
                 {
 
-                    while (_sycAlarmQueue.Count > 0)
+                    while (_syncAlarmQueue.Count > 0)
                     {
                         // Peek, not Dequeue: the head stays queued until due. Alarms are in
                         // arrival order, so later ones wait behind it.
-                        AlarmObject alarm = (AlarmObject)_sycAlarmQueue.Peek();
+                        AlarmObject alarm = (AlarmObject)_syncAlarmQueue.Peek();
                         GarmeriaCameraObject garmeriaCameraObj = GarmeriaCameraObject.FindObject(alarm.objectID);
                         TimeSpan timeElapsed;
                         timeElapsed = DateTime.Now.ToUniversalTime().Subtract(alarm.AlarmTime);
@@ -671,14 +671,14 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                         // status.
                         if (garmeriaCameraObj == null || (!((VideoCamera)garmeriaCameraObj.GarmeriaCameraUnit).Enabled))
                         {
-                            _sycAlarmQueue.Dequeue();
+                            _syncAlarmQueue.Dequeue();
                             continue;
                         }
                         else
                         {
                             if (timeElapsed.TotalSeconds >= _alarmEndTime)
                             {
-                                alarm = (AlarmObject)_sycAlarmQueue.Dequeue();
+                                alarm = (AlarmObject)_syncAlarmQueue.Dequeue();
                                 switch (alarm.AlarmName)
                                 {
                                     case AlarmType.COMMUNICATION_FAILURE:
