@@ -440,33 +440,33 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
 
                     // When the object type is not CAMERA, no lookup is done and this new object is
                     // used as it stands.
-                    GarmeriaCameraObject numericCameraObject = new GarmeriaCameraObject();
+                    GarmeriaCameraObject cameraObject = new GarmeriaCameraObject();
                     AlarmObject objAlarm = new AlarmObject();
                     switch (EventType)
                     {
                         case "COMMUNICATION_FAILURE":
                             if (CameraType == "CAMERA")
                             {
-                                numericCameraObject = GarmeriaCameraObject.FindObjectByCameraNoAndServer(this._garmeriaServerObject.ObjectID, CameraName);
+                                cameraObject = GarmeriaCameraObject.FindObjectByCameraNoAndServer(this._garmeriaServerObject.ObjectID, CameraName);
                             }
 
                             // An alarm is raised only when the camera is not already in video
                             // loss, so repeats do not queue duplicates while it is active.
-                            if (numericCameraObject != null &&
-                                ((VideoCamera)numericCameraObject.GarmeriaCameraUnit).Enabled &&
-                                !((VideoCamera)numericCameraObject.GarmeriaCameraUnit).Videoloss &&
+                            if (cameraObject != null &&
+                                ((VideoCamera)cameraObject.GarmeriaCameraUnit).Enabled &&
+                                !((VideoCamera)cameraObject.GarmeriaCameraUnit).Videoloss &&
                                 this._garmeriaServerObject.Enabled)
                             {
-                                numericCameraObject.SetVideoLossStatus(true);
+                                cameraObject.SetVideoLossStatus(true);
                                 // A missing or unreadable timestamp gives the receive time, so the
                                 // clearing alarm below is still queued.
-                                numericCameraObject.VideoLossTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
+                                cameraObject.VideoLossTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
 
                                 // Stamped with the UTC receive time. The clearing delay in
                                 // ReadAlarms counts from here, not from EventTime.
                                 objAlarm.AlarmTime = DateTime.Now.ToUniversalTime();
                                 objAlarm.AlarmName = AlarmType.COMMUNICATION_FAILURE;
-                                objAlarm.objectID = numericCameraObject.ObjectID;
+                                objAlarm.objectID = cameraObject.ObjectID;
 
                                 _syncAlarmQueue.Enqueue(objAlarm);
 
@@ -481,22 +481,22 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
 
                             if (CameraType == "CAMERA")
                             {
-                                numericCameraObject = GarmeriaCameraObject.FindObjectByCameraNoAndServer(this._garmeriaServerObject.ObjectID, CameraName);
+                                cameraObject = GarmeriaCameraObject.FindObjectByCameraNoAndServer(this._garmeriaServerObject.ObjectID, CameraName);
                             }
 
                             // As with video loss, a motion alarm is queued only when motion is not
                             // already set.
-                            if (numericCameraObject != null &&
-                                ((VideoCamera)numericCameraObject.GarmeriaCameraUnit).Enabled &&
-                                !numericCameraObject.GarmeriaCameraUnit.Motion &&
+                            if (cameraObject != null &&
+                                ((VideoCamera)cameraObject.GarmeriaCameraUnit).Enabled &&
+                                !cameraObject.GarmeriaCameraUnit.Motion &&
                                 this._garmeriaServerObject.Enabled)
                             {
 
-                                numericCameraObject.SetMotionStatus(true);
-                                numericCameraObject.CameraMotionTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
+                                cameraObject.SetMotionStatus(true);
+                                cameraObject.CameraMotionTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
                                 objAlarm.AlarmTime = DateTime.Now.ToUniversalTime();
                                 objAlarm.AlarmName = AlarmType.MOTION;
-                                objAlarm.objectID = numericCameraObject.ObjectID;
+                                objAlarm.objectID = cameraObject.ObjectID;
 
 
                                 _syncAlarmQueue.Enqueue(objAlarm);
@@ -509,22 +509,22 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                         case "RECORDING_FAILURE":
                             if (CameraType == "CAMERA")
                             {
-                                numericCameraObject = GarmeriaCameraObject.FindObjectByCameraNoAndServer(this._garmeriaServerObject.ObjectID, CameraName);
+                                cameraObject = GarmeriaCameraObject.FindObjectByCameraNoAndServer(this._garmeriaServerObject.ObjectID, CameraName);
                             }
 
                             // This branch has no check on existing status or server enablement, so
                             // each event queues another clear.
-                            if (numericCameraObject != null &&
-                                ((VideoCamera)numericCameraObject.GarmeriaCameraUnit).Enabled)
+                            if (cameraObject != null &&
+                                ((VideoCamera)cameraObject.GarmeriaCameraUnit).Enabled)
                             {
 
 
-                                numericCameraObject.SetAlarmStatus(true);
-                                numericCameraObject.AlarminTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
+                                cameraObject.SetAlarmStatus(true);
+                                cameraObject.AlarminTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
 
                                 objAlarm.AlarmTime = DateTime.Now.ToUniversalTime();
                                 objAlarm.AlarmName = AlarmType.RECORDING_FAILURE;
-                                objAlarm.objectID = numericCameraObject.ObjectID;
+                                objAlarm.objectID = cameraObject.ObjectID;
 
 
                                 _syncAlarmQueue.Enqueue(objAlarm);
