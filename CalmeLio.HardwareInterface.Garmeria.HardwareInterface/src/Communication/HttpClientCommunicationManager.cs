@@ -366,7 +366,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                 string CameraName = "";
                 string CameraType = "";
                 string EventType = "";
-                string xmldoc = "";
+                string xmlText = "";
                 string EventTime = "";
                 DateTime eventTime;
                 XmlTextReader reader = null;
@@ -375,22 +375,22 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
 
                 // One chunk may carry several boundary-separated parts, and each is parsed
                 // separately.
-                string[] res = packet.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+                string[] parts = packet.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
 
 
-                foreach (string temp in res)
+                foreach (string part in parts)
                 {
                     CameraName = "";
                     CameraType = "";
                     EventType = "";
-                    xmldoc = "";
+                    xmlText = "";
                     EventTime = "";
-                    xmldoc = temp;
+                    xmlText = part;
                     // Skips the part headers before the XML. If there is no '<', Substring throws
                     // and the catch drops the rest of this chunk.
-                    int find = xmldoc.IndexOf("<");
-                    xmldoc = xmldoc.Substring(find, xmldoc.Length - find);
-                    byte[] buffer = Encoding.UTF8.GetBytes(xmldoc);
+                    int xmlStart = xmlText.IndexOf("<");
+                    xmlText = xmlText.Substring(xmlStart, xmlText.Length - xmlStart);
+                    byte[] buffer = Encoding.UTF8.GetBytes(xmlText);
                     MemoryStream memoryStream = new MemoryStream(buffer);
                     memoryStream.Flush();
                     memoryStream.Position = 0;
