@@ -136,7 +136,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                 GarmeriaServer server = null;
                 if (_garmeriaServerUnit != null)
                 {
-                    server = (GarmeriaServer)_garmeriaServerUnit;
+                    server = _garmeriaServerUnit;
                 }
                 return server;
             }

@@ -89,7 +89,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
             {
                 // The wait is in seconds. GetKeyValueFromServerConfig returns 10 if the file or
                 // key is missing or invalid.
-                _alarmEndTime = Convert.ToInt32(GetKeyValueFromServerConfig("AlarmWaitTime"));
+                _alarmEndTime = GetKeyValueFromServerConfig("AlarmWaitTime");
                 bool bRetVal = Connect();
                 if (!bRetVal)
                 {
@@ -242,7 +242,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                     {
                         // PollPeriod is compared in seconds. For example, with a PollPeriod of 30
                         // and the last keep-alive 45 s ago, this reports false.
-                        if (ts.TotalSeconds > ((VideoServer)_garmeriaServerObject.GarmeriaServerUnit).PollPeriod)
+                        if (ts.TotalSeconds > _garmeriaServerObject.GarmeriaServerUnit.PollPeriod)
                         {
                             return false;
                         }
@@ -453,8 +453,8 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                             // An alarm is raised only when the camera is not already in video
                             // loss, so repeats do not queue duplicates while it is active.
                             if (cameraObject != null &&
-                                ((VideoCamera)cameraObject.GarmeriaCameraUnit).Enabled &&
-                                !((VideoCamera)cameraObject.GarmeriaCameraUnit).Videoloss &&
+                                cameraObject.GarmeriaCameraUnit.Enabled &&
+                                !cameraObject.GarmeriaCameraUnit.Videoloss &&
                                 this._garmeriaServerObject.Enabled)
                             {
                                 cameraObject.SetVideoLossStatus(true);
@@ -487,7 +487,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                             // As with video loss, a motion alarm is queued only when motion is not
                             // already set.
                             if (cameraObject != null &&
-                                ((VideoCamera)cameraObject.GarmeriaCameraUnit).Enabled &&
+                                cameraObject.GarmeriaCameraUnit.Enabled &&
                                 !cameraObject.GarmeriaCameraUnit.Motion &&
                                 this._garmeriaServerObject.Enabled)
                             {
@@ -515,7 +515,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                             // This branch has no check on existing status or server enablement, so
                             // each event queues another clear.
                             if (cameraObject != null &&
-                                ((VideoCamera)cameraObject.GarmeriaCameraUnit).Enabled)
+                                cameraObject.GarmeriaCameraUnit.Enabled)
                             {
 
 
@@ -606,7 +606,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
 
 
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(server.ConstructURL());
-                req.Credentials = new NetworkCredential(((VideoServer)server.GarmeriaServerUnit).UserID, ((VideoServer)server.GarmeriaServerUnit).DecodedPassword);
+                req.Credentials = new NetworkCredential(server.GarmeriaServerUnit.UserID, server.GarmeriaServerUnit.DecodedPassword);
                 // GetResponse returns once the headers arrive. The body stays open as the
                 // continuous event stream.
                 resp = (HttpWebResponse)req.GetResponse();
@@ -669,7 +669,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
 
                         // Alarms for removed or disabled cameras are dropped without clearing any
                         // status.
-                        if (garmeriaCameraObj == null || (!((VideoCamera)garmeriaCameraObj.GarmeriaCameraUnit).Enabled))
+                        if (garmeriaCameraObj == null || (!garmeriaCameraObj.GarmeriaCameraUnit.Enabled))
                         {
                             _syncAlarmQueue.Dequeue();
                             continue;
@@ -765,8 +765,8 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
 
                 if (garmeriaServerObject != null && server.Enabled && camera.Enabled)
                 {
-                    string url = PresetURL(((VideoServer)garmeriaServerObject.GarmeriaServerUnit).IPAddress
-                                  , ((VideoServer)garmeriaServerObject.GarmeriaServerUnit).RemotePort
+                    string url = PresetURL(garmeriaServerObject.GarmeriaServerUnit.IPAddress
+                                  , garmeriaServerObject.GarmeriaServerUnit.RemotePort
                                     , camera.Name
                                     , camera.CurrentPreset
                                 );
@@ -775,7 +775,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                     if (url != "")
                     {
                         HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
-                        req.Credentials = new NetworkCredential(((VideoServer)garmeriaServerObject.GarmeriaServerUnit).UserID, ((VideoServer)garmeriaServerObject.GarmeriaServerUnit).DecodedPassword);
+                        req.Credentials = new NetworkCredential(garmeriaServerObject.GarmeriaServerUnit.UserID, garmeriaServerObject.GarmeriaServerUnit.DecodedPassword);
                         // 2 s limit, so a slow server holds the preset lock in PerformAction for
                         // at most about that long per call.
                         req.Timeout = 2000;
