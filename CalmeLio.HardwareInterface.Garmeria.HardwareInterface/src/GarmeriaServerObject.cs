@@ -381,7 +381,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             GarmeriaServer server = null;
             ObjectChangedEventArgs eventArgs = null;
             GarmeriaServerObject garmeriaServerObject = null;
-            PropertyChangedEventArgs[] objectChangedEventArgs = null;
+            PropertyChangedEventArgs[] changedProperties = null;
 
             try
             {
@@ -422,17 +422,17 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                         // The wrapper is repointed at the freshly delivered record, so its
                         // properties reflect the new values before the URL is rebuilt.
                         garmeriaServerObject._garmeriaServerUnit = server;
-                        objectChangedEventArgs = eventArgs.ChangedProperties;
+                        changedProperties = eventArgs.ChangedProperties;
                         // Any restart reason sets this flag, so several changed properties in one
                         // event lead to a single restart at the end.
                         bool changed = false;
-                        foreach (PropertyChangedEventArgs args1 in objectChangedEventArgs)
+                        foreach (PropertyChangedEventArgs changedProperty in changedProperties)
                         {
-                            if (args1.Property == "Enabled")
+                            if (changedProperty.Property == "Enabled")
                             {
                                 // Enabling schedules a restart. Disabling stops communication at
                                 // once.
-                                if ((bool)args1.NewValue == true)
+                                if ((bool)changedProperty.NewValue == true)
                                 {
                                     changed = true;
                                 }
@@ -441,21 +441,21 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                                     CommunicationManager.TerminateHTTPClientCommunication(server.ObjectID);
                                 }
                             }
-                            if (args1.Property == "IPAddress")
+                            if (changedProperty.Property == "IPAddress")
                             {
                                 Trace.WriteLine("IPAddress has been changed");
-                                if (args1.OldValue != null)
+                                if (changedProperty.OldValue != null)
                                 {
-                                    if (args1.OldValue is string)
+                                    if (changedProperty.OldValue is string)
                                     {
-                                        oldIPAddress = (string)args1.OldValue;
+                                        oldIPAddress = (string)changedProperty.OldValue;
                                     }
                                 }
                                 Trace.WriteLine("Disconnecting from " + oldIPAddress);
                                 // Communication is always stopped when the address changes. It
                                 // restarts only if a new value was supplied.
                                 CommunicationManager.TerminateHTTPClientCommunication(server.ObjectID);
-                                if (args1.NewValue != null)
+                                if (changedProperty.NewValue != null)
                                 {
                                     Trace.WriteLine("Connecting to " + garmeriaServerObject.GarmeriaServerUnit.IPAddress);
                                     changed = true;
@@ -465,23 +465,23 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
 
                             // A change to the port or the credentials forces a reconnect, so the
                             // new values are used.
-                            if (args1.Property == "RemotePort")
+                            if (changedProperty.Property == "RemotePort")
                             {
                                 changed = true;
                             }
-                            if (args1.Property == "UserID")
+                            if (changedProperty.Property == "UserID")
                             {
                                 changed = true;
                             }
-                            if (args1.Property == "DecodedPassword")
+                            if (changedProperty.Property == "DecodedPassword")
                             {
                                 changed = true;
                             }
-                            if (args1.Property == "Online")
+                            if (changedProperty.Property == "Online")
                             {
                                 // When the server comes back online, stale alarm, motion and
                                 // video-loss flags on its cameras are cleared.
-                                if ((bool)args1.NewValue == true)
+                                if ((bool)changedProperty.NewValue == true)
                                 {
                                     GarmeriaCameraObject[] garmeriaCameras = GarmeriaCameraObject.FindCamerabyServer(server.ObjectID);
                                     foreach (GarmeriaCameraObject garmeriaCamera in garmeriaCameras)
@@ -501,7 +501,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                                     }
                                 }
                                 // Going offline while still enabled triggers a reconnect attempt.
-                                if ((bool)args1.NewValue == false && server.Enabled == true)
+                                if ((bool)changedProperty.NewValue == false && server.Enabled == true)
                                 {
                                     changed = true;
                                 }
@@ -538,7 +538,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                 server = null;
                 eventArgs = null;
                 garmeriaServerObject = null;
-                objectChangedEventArgs = null;
+                changedProperties = null;
                 oldIPAddress = null;
             }
         }
