@@ -741,21 +741,21 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
 
         public string GetCameraServerIPAddress()
         {
-            string m_IPAdress = string.Empty;
+            string ipAddress = string.Empty;
             try
             {
                 // Returns an empty string when the camera's server is not registered or the lookup
                 // throws.
                 GarmeriaServerObject serverObj = GarmeriaServerObject.FindObject(this.ServerID);
                 if (serverObj != null)
-                    m_IPAdress = serverObj.GarmeriaServerUnit.IPAddress;
+                    ipAddress = serverObj.GarmeriaServerUnit.IPAddress;
                 serverObj = null;
             }
             catch (Exception ex)
             {
                 Trace.WriteLine(ex.Message);
             }
-            return m_IPAdress;
+            return ipAddress;
         }
         #endregion
     }
