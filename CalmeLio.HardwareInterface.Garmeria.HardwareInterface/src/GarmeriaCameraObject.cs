@@ -400,7 +400,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
         public static void GarmeriaCameraObjectCreated(Object sender, EventArgs args)
         {
 
-            GarmeriaCamera GarmeriaCamera = null;
+            GarmeriaCamera camera = null;
             GarmeriaCameraObject GarmeriaCameraObj = null;
 
             try
@@ -411,22 +411,22 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                     return;
                 }
 
-                GarmeriaCamera = sender as GarmeriaCamera;
-                if (GarmeriaCamera == null)
+                camera = sender as GarmeriaCamera;
+                if (camera == null)
                 {
                     Trace.WriteLineIf(ServerComponent.GarmeriaTraceSwitch.TraceVerbose, string.Format(CultureInfo.InvariantCulture, "Null: GarmeriaCameraObject.Static.GarmeriaCameraObjectCreated().. GarmeriaCamera object not found"));
                     return;
                 }
 
-                Trace.WriteLineIf(ServerComponent.GarmeriaTraceSwitch.TraceVerbose, string.Format(CultureInfo.InvariantCulture, "Enter: GarmeriaCameraObject.Static.GarmeriaCameraObjectCreated().. GarmeriaCamera Name: '{0}'", GarmeriaCamera.Name));
+                Trace.WriteLineIf(ServerComponent.GarmeriaTraceSwitch.TraceVerbose, string.Format(CultureInfo.InvariantCulture, "Enter: GarmeriaCameraObject.Static.GarmeriaCameraObjectCreated().. GarmeriaCamera Name: '{0}'", camera.Name));
 
-                if (!GarmeriaCamera.Template)
+                if (!camera.Template)
                 {
-                    if (FindObject(GarmeriaCamera.ObjectID) == null)
+                    if (FindObject(camera.ObjectID) == null)
                     {
                         // The constructor adds itself to both maps, so no separate registration
                         // call is needed here.
-                        GarmeriaCameraObj = new GarmeriaCameraObject(GarmeriaCamera);
+                        GarmeriaCameraObj = new GarmeriaCameraObject(camera);
                     }
                     // This is non-null only when the camera was not yet registered, so the reset
                     // happens once per registration and a repeated create event does nothing.
@@ -449,7 +449,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             }
             finally
             {
-                GarmeriaCamera = null;
+                camera = null;
                 GarmeriaCameraObj = null;
             }
         }
@@ -457,7 +457,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
         public static void GarmeriaCameraObjectChanged(Object sender, EventArgs args)
         {
 
-            GarmeriaCamera GarmeriaCamera = null;
+            GarmeriaCamera camera = null;
             GarmeriaCameraObject GarmeriaCameraObj = null;
             GarmeriaServerObject serverObj = null;
             GarmeriaCamera cameraObject = null;
@@ -481,27 +481,27 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                     return;
                 }
 
-                GarmeriaCamera = sender as GarmeriaCamera;
-                if (GarmeriaCamera == null)
+                camera = sender as GarmeriaCamera;
+                if (camera == null)
                 {
                     Trace.WriteLineIf(ServerComponent.GarmeriaTraceSwitch.TraceVerbose, string.Format(CultureInfo.InvariantCulture, "Null: GarmeriaCameraObject.Static.GarmeriaServerObjectChanged().  object not found"));
                     return;
                 }
 
                 changedObj = args as ObjectChangedEventArgs;
-                Trace.WriteLineIf(ServerComponent.GarmeriaTraceSwitch.TraceVerbose, string.Format(CultureInfo.InvariantCulture, "Enter: GarmeriaCameraObject.Static.GarmeriaServerObjectChanged(). GarmeriaOutput Name: '{0}'", GarmeriaCamera.Name));
+                Trace.WriteLineIf(ServerComponent.GarmeriaTraceSwitch.TraceVerbose, string.Format(CultureInfo.InvariantCulture, "Enter: GarmeriaCameraObject.Static.GarmeriaServerObjectChanged(). GarmeriaOutput Name: '{0}'", camera.Name));
 
-                if (!GarmeriaCamera.Template)
+                if (!camera.Template)
                 {
                     // Template cameras are never registered, so their changes are ignored here
                     // just as they are skipped on creation and at startup.
-                    GarmeriaCameraObj = FindObject(GarmeriaCamera.ObjectID);
+                    GarmeriaCameraObj = FindObject(camera.ObjectID);
                     if (GarmeriaCameraObj != null)
                     {
                         //update the main unit
-                        GarmeriaCameraObj._garmeriaCameraUnit = ClientServerConnection.Instance.FindObject(GarmeriaCamera.ObjectKey, true) as GarmeriaCamera;
+                        GarmeriaCameraObj._garmeriaCameraUnit = ClientServerConnection.Instance.FindObject(camera.ObjectKey, true) as GarmeriaCamera;
                         changedObjPropertyList = changedObj.ChangedProperties;
-                        serverObj = GarmeriaServerObject.FindObject(GarmeriaCamera.ServerID);
+                        serverObj = GarmeriaServerObject.FindObject(camera.ServerID);
                         // Without a registered server object nothing below can be evaluated, so
                         // the whole change is dropped; the unit has still been refreshed above.
                         if (serverObj == null)
@@ -627,7 +627,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                         // A change for a camera not yet in the registry is treated as a creation,
                         // so a camera missed at startup or while the handler was unregistered
                         // still gets registered and its flags reset.
-                        GarmeriaCameraObjectCreated(GarmeriaCamera, null);
+                        GarmeriaCameraObjectCreated(camera, null);
                     }
                 }
 
@@ -640,7 +640,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
             }
             finally
             {
-                GarmeriaCamera = null;
+                camera = null;
                 GarmeriaCameraObj = null;
                 serverObj = null;
                 cameraObject = null;
