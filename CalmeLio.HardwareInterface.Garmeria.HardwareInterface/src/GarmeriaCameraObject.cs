@@ -506,34 +506,34 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                         // the whole change is dropped; the unit has still been refreshed above.
                         if (serverObj == null)
                             return;
-                        foreach (PropertyChangedEventArgs properyChangedEvent in changedObjPropertyList)
+                        foreach (PropertyChangedEventArgs propertyChangedEvent in changedObjPropertyList)
                         {
                             //if the camera is no longer enabled then reset alarm, motion and video loss to clear status
-                            if (properyChangedEvent.Property == "Enabled" && serverObj.GarmeriaServerUnit.Enabled && !(Boolean)properyChangedEvent.NewValue)
+                            if (propertyChangedEvent.Property == "Enabled" && serverObj.GarmeriaServerUnit.Enabled && !(Boolean)propertyChangedEvent.NewValue)
                             {
                                 GarmeriaCameraObj.SetAlarmStatus(false);
                                 GarmeriaCameraObj.SetMotionStatus(false);
                                 GarmeriaCameraObj.SetVideoLossStatus(false);
                             }
 
-                            if (properyChangedEvent.Property == "Name")
+                            if (propertyChangedEvent.Property == "Name")
                             {
                                 //adding the new name to the Map
-                                RemoveServerCameraMap(GarmeriaCameraObj.ServerID, (String)properyChangedEvent.OldValue);
+                                RemoveServerCameraMap(GarmeriaCameraObj.ServerID, (String)propertyChangedEvent.OldValue);
                                 AddServerCameraMapDictionary(GarmeriaCameraObj.ServerID, GarmeriaCameraObj.Name, GarmeriaCameraObj);
                             }
 
                             // Video loss is journaled whenever the server is enabled, with no
                             // schedule check, unlike input alarm and motion below.
-                            if (properyChangedEvent.Property == "Videoloss" && serverObj.GarmeriaServerUnit.Enabled)
+                            if (propertyChangedEvent.Property == "Videoloss" && serverObj.GarmeriaServerUnit.Enabled)
                             {
-                                if ((Boolean)properyChangedEvent.NewValue)
+                                if ((Boolean)propertyChangedEvent.NewValue)
                                     GarmeriaJournalLog.JournalCameraObjectStateChanged(GarmeriaCameraObj._garmeriaCameraUnit, JournalLogNetVideoActivityCode.NetVideoCameraVideoLoss, GarmeriaCameraObj.VideoLossTime.ToLocalTime());
                                 else
                                     GarmeriaJournalLog.JournalCameraObjectStateChanged(GarmeriaCameraObj._garmeriaCameraUnit, JournalLogNetVideoActivityCode.NetVideoCameraVideoLossCleared, GarmeriaCameraObj.VideoLossTime.ToLocalTime());
                             }
 
-                            if (properyChangedEvent.Property == "Alarmin" && serverObj.GarmeriaServerUnit.Enabled)
+                            if (propertyChangedEvent.Property == "Alarmin" && serverObj.GarmeriaServerUnit.Enabled)
                             {
                                 //Journal an alarm event if input alarm is enabled
                                 bool isInputAlarmEnabled = false;
@@ -574,14 +574,14 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
                                     // NewValue is cast straight to Boolean; a null or non-boolean
                                     // value throws and ends the loop for every property still left
                                     // in this change.
-                                    if ((Boolean)properyChangedEvent.NewValue)
+                                    if ((Boolean)propertyChangedEvent.NewValue)
                                         GarmeriaJournalLog.JournalCameraObjectStateChanged(GarmeriaCameraObj._garmeriaCameraUnit, JournalLogNetVideoActivityCode.NetVideoCameraInputAlarm, GarmeriaCameraObj.AlarminTime.ToLocalTime());
                                     else
                                         GarmeriaJournalLog.JournalCameraObjectStateChanged(GarmeriaCameraObj._garmeriaCameraUnit, JournalLogNetVideoActivityCode.NetVideoCameraInputAlarmCleared, GarmeriaCameraObj.AlarminTime.ToLocalTime());
                                 }
                             }
 
-                            if (properyChangedEvent.Property == "Motion" && serverObj.GarmeriaServerUnit.Enabled)
+                            if (propertyChangedEvent.Property == "Motion" && serverObj.GarmeriaServerUnit.Enabled)
                             {
                                 //Journal motion event if motion is enabled
                                 bool isMotionEnabled = false;
@@ -614,7 +614,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface
 
                                 if (isMotionEnabled)
                                 {
-                                    if ((Boolean)properyChangedEvent.NewValue)
+                                    if ((Boolean)propertyChangedEvent.NewValue)
                                         GarmeriaJournalLog.JournalCameraObjectStateChanged(GarmeriaCameraObj._garmeriaCameraUnit, JournalLogNetVideoActivityCode.NetVideoCameraMotionStart, GarmeriaCameraObj.CameraMotionTime.ToLocalTime());
                                     else
                                         GarmeriaJournalLog.JournalCameraObjectStateChanged(GarmeriaCameraObj._garmeriaCameraUnit, JournalLogNetVideoActivityCode.NetVideoCameraMotionEnd, GarmeriaCameraObj.CameraMotionTime.ToLocalTime());
