@@ -90,8 +90,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                 // The wait is in seconds. GetKeyValueFromServerConfig returns 10 if the file or
                 // key is missing or invalid.
                 _alarmEndTime = GetKeyValueFromServerConfig("AlarmWaitTime");
-                bool bRetVal = Connect();
-                if (!bRetVal)
+                if (!Connect())
                 {
                     // On failure, retry every 10 s. The timer is stopped only when a retry
                     // connects.
