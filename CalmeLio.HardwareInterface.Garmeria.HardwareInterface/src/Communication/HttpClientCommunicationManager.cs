@@ -35,7 +35,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
         private System.Timers.Timer _reconnectTimer;
         private readonly object _csReconnectLock = new object();
         private Queue _alarmQueue;
-        private Queue _sycAlarmQueue;
+        private Queue _syncAlarmQueue;
         private bool _abortAlarmEndThread;
         private int _alarmEndTime;
 
@@ -72,7 +72,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                 _alarmQueue = new Queue();
                 // ParsePacket enqueues alarms and ReadAlarms consumes them on another thread, so
                 // go through this wrapper.
-                _sycAlarmQueue = Queue.Synchronized(_alarmQueue);
+                _syncAlarmQueue = Queue.Synchronized(_alarmQueue);
             }
             catch (Exception ex)
             {
@@ -89,9 +89,8 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
             {
                 // The wait is in seconds. GetKeyValueFromServerConfig returns 10 if the file or
                 // key is missing or invalid.
-                _alarmEndTime = Convert.ToInt32(GetKeyValueFromServerConfig("AlarmWaitTime"));
-                bool bRetVal = Connect();
-                if (!bRetVal)
+                _alarmEndTime = GetKeyValueFromServerConfig("AlarmWaitTime");
+                if (!Connect())
                 {
                     // On failure, retry every 10 s. The timer is stopped only when a retry
                     // connects.
@@ -186,9 +185,9 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                     _alarmQueue.Clear();
                 }
 
-                if (_sycAlarmQueue != null)
+                if (_syncAlarmQueue != null)
                 {
-                    _sycAlarmQueue.Clear();
+                    _syncAlarmQueue.Clear();
                 }
             }
             catch (Exception ex)
@@ -242,7 +241,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                     {
                         // PollPeriod is compared in seconds. For example, with a PollPeriod of 30
                         // and the last keep-alive 45 s ago, this reports false.
-                        if (ts.TotalSeconds > ((VideoServer)_garmeriaServerObject.GarmeriaServerUnit).PollPeriod)
+                        if (ts.TotalSeconds > _garmeriaServerObject.GarmeriaServerUnit.PollPeriod)
                         {
                             return false;
                         }
@@ -366,7 +365,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                 string CameraName = "";
                 string CameraType = "";
                 string EventType = "";
-                string xmldoc = "";
+                string xmlText = "";
                 string EventTime = "";
                 DateTime eventTime;
                 XmlTextReader reader = null;
@@ -375,22 +374,22 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
 
                 // One chunk may carry several boundary-separated parts, and each is parsed
                 // separately.
-                string[] res = packet.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+                string[] parts = packet.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
 
 
-                foreach (string temp in res)
+                foreach (string part in parts)
                 {
                     CameraName = "";
                     CameraType = "";
                     EventType = "";
-                    xmldoc = "";
+                    xmlText = "";
                     EventTime = "";
-                    xmldoc = temp;
+                    xmlText = part;
                     // Skips the part headers before the XML. If there is no '<', Substring throws
                     // and the catch drops the rest of this chunk.
-                    int find = xmldoc.IndexOf("<");
-                    xmldoc = xmldoc.Substring(find, xmldoc.Length - find);
-                    byte[] buffer = Encoding.UTF8.GetBytes(xmldoc);
+                    int xmlStart = xmlText.IndexOf("<");
+                    xmlText = xmlText.Substring(xmlStart, xmlText.Length - xmlStart);
+                    byte[] buffer = Encoding.UTF8.GetBytes(xmlText);
                     MemoryStream memoryStream = new MemoryStream(buffer);
                     memoryStream.Flush();
                     memoryStream.Position = 0;
@@ -440,35 +439,35 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
 
                     // When the object type is not CAMERA, no lookup is done and this new object is
                     // used as it stands.
-                    GarmeriaCameraObject numericCameraObject = new GarmeriaCameraObject();
+                    GarmeriaCameraObject cameraObject = new GarmeriaCameraObject();
                     AlarmObject objAlarm = new AlarmObject();
                     switch (EventType)
                     {
                         case "COMMUNICATION_FAILURE":
                             if (CameraType == "CAMERA")
                             {
-                                numericCameraObject = GarmeriaCameraObject.FindObjectByCameraNoAndServer(this._garmeriaServerObject.ObjectID, CameraName);
+                                cameraObject = GarmeriaCameraObject.FindObjectByCameraNoAndServer(this._garmeriaServerObject.ObjectID, CameraName);
                             }
 
                             // An alarm is raised only when the camera is not already in video
                             // loss, so repeats do not queue duplicates while it is active.
-                            if (numericCameraObject != null &&
-                                ((VideoCamera)numericCameraObject.GarmeriaCameraUnit).Enabled &&
-                                !((VideoCamera)numericCameraObject.GarmeriaCameraUnit).Videoloss &&
+                            if (cameraObject != null &&
+                                cameraObject.GarmeriaCameraUnit.Enabled &&
+                                !cameraObject.GarmeriaCameraUnit.Videoloss &&
                                 this._garmeriaServerObject.Enabled)
                             {
-                                numericCameraObject.SetVideoLossStatus(true);
+                                cameraObject.SetVideoLossStatus(true);
                                 // A missing or unreadable timestamp gives the receive time, so the
                                 // clearing alarm below is still queued.
-                                numericCameraObject.VideoLossTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
+                                cameraObject.VideoLossTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
 
                                 // Stamped with the UTC receive time. The clearing delay in
                                 // ReadAlarms counts from here, not from EventTime.
                                 objAlarm.AlarmTime = DateTime.Now.ToUniversalTime();
                                 objAlarm.AlarmName = AlarmType.COMMUNICATION_FAILURE;
-                                objAlarm.objectID = numericCameraObject.ObjectID;
+                                objAlarm.objectID = cameraObject.ObjectID;
 
-                                _sycAlarmQueue.Enqueue(objAlarm);
+                                _syncAlarmQueue.Enqueue(objAlarm);
 
                             }
 
@@ -481,25 +480,25 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
 
                             if (CameraType == "CAMERA")
                             {
-                                numericCameraObject = GarmeriaCameraObject.FindObjectByCameraNoAndServer(this._garmeriaServerObject.ObjectID, CameraName);
+                                cameraObject = GarmeriaCameraObject.FindObjectByCameraNoAndServer(this._garmeriaServerObject.ObjectID, CameraName);
                             }
 
                             // As with video loss, a motion alarm is queued only when motion is not
                             // already set.
-                            if (numericCameraObject != null &&
-                                ((VideoCamera)numericCameraObject.GarmeriaCameraUnit).Enabled &&
-                                !numericCameraObject.GarmeriaCameraUnit.Motion &&
+                            if (cameraObject != null &&
+                                cameraObject.GarmeriaCameraUnit.Enabled &&
+                                !cameraObject.GarmeriaCameraUnit.Motion &&
                                 this._garmeriaServerObject.Enabled)
                             {
 
-                                numericCameraObject.SetMotionStatus(true);
-                                numericCameraObject.CameraMotionTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
+                                cameraObject.SetMotionStatus(true);
+                                cameraObject.CameraMotionTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
                                 objAlarm.AlarmTime = DateTime.Now.ToUniversalTime();
                                 objAlarm.AlarmName = AlarmType.MOTION;
-                                objAlarm.objectID = numericCameraObject.ObjectID;
+                                objAlarm.objectID = cameraObject.ObjectID;
 
 
-                                _sycAlarmQueue.Enqueue(objAlarm);
+                                _syncAlarmQueue.Enqueue(objAlarm);
 
                             }
                             break;
@@ -509,25 +508,25 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                         case "RECORDING_FAILURE":
                             if (CameraType == "CAMERA")
                             {
-                                numericCameraObject = GarmeriaCameraObject.FindObjectByCameraNoAndServer(this._garmeriaServerObject.ObjectID, CameraName);
+                                cameraObject = GarmeriaCameraObject.FindObjectByCameraNoAndServer(this._garmeriaServerObject.ObjectID, CameraName);
                             }
 
                             // This branch has no check on existing status or server enablement, so
                             // each event queues another clear.
-                            if (numericCameraObject != null &&
-                                ((VideoCamera)numericCameraObject.GarmeriaCameraUnit).Enabled)
+                            if (cameraObject != null &&
+                                cameraObject.GarmeriaCameraUnit.Enabled)
                             {
 
 
-                                numericCameraObject.SetAlarmStatus(true);
-                                numericCameraObject.AlarminTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
+                                cameraObject.SetAlarmStatus(true);
+                                cameraObject.AlarminTime = DateTime.TryParse(EventTime, CultureInfo.InvariantCulture, DateTimeStyles.None, out eventTime) ? eventTime : DateTime.Now;
 
                                 objAlarm.AlarmTime = DateTime.Now.ToUniversalTime();
                                 objAlarm.AlarmName = AlarmType.RECORDING_FAILURE;
-                                objAlarm.objectID = numericCameraObject.ObjectID;
+                                objAlarm.objectID = cameraObject.ObjectID;
 
 
-                                _sycAlarmQueue.Enqueue(objAlarm);
+                                _syncAlarmQueue.Enqueue(objAlarm);
                             }
                             break;
 
@@ -606,7 +605,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
 
 
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(server.ConstructURL());
-                req.Credentials = new NetworkCredential(((VideoServer)server.GarmeriaServerUnit).UserID, ((VideoServer)server.GarmeriaServerUnit).DecodedPassword);
+                req.Credentials = new NetworkCredential(server.GarmeriaServerUnit.UserID, server.GarmeriaServerUnit.DecodedPassword);
                 // GetResponse returns once the headers arrive. The body stays open as the
                 // continuous event stream.
                 resp = (HttpWebResponse)req.GetResponse();
@@ -658,27 +657,27 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                 try
                 {
 
-                    while (_sycAlarmQueue.Count > 0)
+                    while (_syncAlarmQueue.Count > 0)
                     {
                         // Peek, not Dequeue: the head stays queued until due. Alarms are in
                         // arrival order, so later ones wait behind it.
-                        AlarmObject alarm = (AlarmObject)_sycAlarmQueue.Peek();
+                        AlarmObject alarm = (AlarmObject)_syncAlarmQueue.Peek();
                         GarmeriaCameraObject garmeriaCameraObj = GarmeriaCameraObject.FindObject(alarm.objectID);
                         TimeSpan timeElapsed;
                         timeElapsed = DateTime.Now.ToUniversalTime().Subtract(alarm.AlarmTime);
 
                         // Alarms for removed or disabled cameras are dropped without clearing any
                         // status.
-                        if (garmeriaCameraObj == null || (!((VideoCamera)garmeriaCameraObj.GarmeriaCameraUnit).Enabled))
+                        if (garmeriaCameraObj == null || (!garmeriaCameraObj.GarmeriaCameraUnit.Enabled))
                         {
-                            _sycAlarmQueue.Dequeue();
+                            _syncAlarmQueue.Dequeue();
                             continue;
                         }
                         else
                         {
                             if (timeElapsed.TotalSeconds >= _alarmEndTime)
                             {
-                                alarm = (AlarmObject)_sycAlarmQueue.Dequeue();
+                                alarm = (AlarmObject)_syncAlarmQueue.Dequeue();
                                 switch (alarm.AlarmName)
                                 {
                                     case AlarmType.COMMUNICATION_FAILURE:
@@ -765,8 +764,8 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
 
                 if (garmeriaServerObject != null && server.Enabled && camera.Enabled)
                 {
-                    string url = PresetURL(((VideoServer)garmeriaServerObject.GarmeriaServerUnit).IPAddress
-                                  , ((VideoServer)garmeriaServerObject.GarmeriaServerUnit).RemotePort
+                    string url = PresetURL(garmeriaServerObject.GarmeriaServerUnit.IPAddress
+                                  , garmeriaServerObject.GarmeriaServerUnit.RemotePort
                                     , camera.Name
                                     , camera.CurrentPreset
                                 );
@@ -775,7 +774,7 @@ namespace CalmeLio.HardwareInterface.Garmeria.HardwareInterface.Communication
                     if (url != "")
                     {
                         HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
-                        req.Credentials = new NetworkCredential(((VideoServer)garmeriaServerObject.GarmeriaServerUnit).UserID, ((VideoServer)garmeriaServerObject.GarmeriaServerUnit).DecodedPassword);
+                        req.Credentials = new NetworkCredential(garmeriaServerObject.GarmeriaServerUnit.UserID, garmeriaServerObject.GarmeriaServerUnit.DecodedPassword);
                         // 2 s limit, so a slow server holds the preset lock in PerformAction for
                         // at most about that long per call.
                         req.Timeout = 2000;
