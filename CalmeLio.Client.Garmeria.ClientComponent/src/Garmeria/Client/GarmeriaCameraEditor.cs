@@ -36,7 +36,7 @@ namespace Garmeria.Client
         TextBox cameraNameTxtBox = null;
         VideoServer server;
         int serverId;
-        bool chk;
+        bool connected;
         private System.Windows.Forms.Button btnPreview;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label lblError;
@@ -106,7 +106,7 @@ namespace Garmeria.Client
                     // example, "ab" becomes "YWI=".
                     string userName = Convert.ToBase64String(utf8.GetBytes(server.UserID));
                     string password = Convert.ToBase64String(utf8.GetBytes(server.DecodedPassword));
-                    axDigiLiveCore1.SetContextMenus(4, 0);
+                    axDigiLiveCore1.SetContextMenus(Constants.ConstStruct.OBJECTTYPE_CAMERA, 0);
                     // The connection string is a list of comma-separated key:value pairs that ends
                     // with a semicolon.
                     string oConfig = "NA:" + server.Name + ",AD:" + server.IPAddress + ",PO:" + server.LivePort
@@ -114,7 +114,7 @@ namespace Garmeria.Client
                     // Disconnecting first means a repeated preview click replaces the existing
                     // session instead of adding a second one.
                     this.axDigiLiveCore1.Disconnect();
-                    chk = axDigiLiveCore1.Connect(oConfig, 5, true, false);
+                    connected = axDigiLiveCore1.Connect(oConfig, 5, true, false);
                 }
                 else
                 {
@@ -144,10 +144,10 @@ namespace Garmeria.Client
                         {
                             axDigiLiveCore1.MatrixRemoveObjects();
                             axDigiLiveCore1.MatrixScreenStyle = 1399;
-                            bool chk = axDigiLiveCore1.MatrixAddObject(Constants.ConstStruct.OBJECTTYPE_CAMERA, server.Name, cameraNameTxtBox.Text.Trim(), -1);
+                            bool cameraAdded = axDigiLiveCore1.MatrixAddObject(Constants.ConstStruct.OBJECTTYPE_CAMERA, server.Name, cameraNameTxtBox.Text.Trim(), -1);
                             // The error label is shown when the control does not accept the camera
                             // object.
-                            if (!chk) { lblError.Visible = true; }
+                            if (!cameraAdded) { lblError.Visible = true; }
                             else { lblError.Visible = false; }
                         }
                         axDigiLiveCore1.SetMatrixSelectable(false);

@@ -22,6 +22,7 @@ using XLIVECONTROLSLib;
 using SoftwareHouse.CrossFire.Common.DataServiceLayer;
 using SoftwareHouse.CrossFire.Common.Objects;
 using CalmeLio.Object.Garmeria.Objects;
+using CalmeLio.Client.Garmeria.ClientComponent;
 
 namespace Garmeria.Client
 {
@@ -317,7 +318,7 @@ namespace Garmeria.Client
                     axDigiLiveCore1 = new AxDigiLiveCore();
 
                 }
-                axDigiLiveCore1.SetContextMenus(4, 0); // Do not display Garmeria's context menu.
+                axDigiLiveCore1.SetContextMenus(Constants.ConstStruct.OBJECTTYPE_CAMERA, 0); // Do not display Garmeria's context menu.
                 toolStripButtonEmailSnapShot.Enabled = true;
                 // Passing false keeps the control's own PTZ buttons, speed, progress and error
                 // messages hidden, so the toolbar remains the only PTZ UI.
@@ -339,7 +340,7 @@ namespace Garmeria.Client
                 Controls.SetChildIndex(axDigiLiveCore1, 0);
                 axDigiLiveCore1.OnConnectionComplete += new EventHandler(axDigiLiveCore1_OnConnectionComplete);
                 setConfigurationMethod();
-                axDigiLiveCore1.SetContextMenus(4, 0); // Do not display Garmeria's context menu.
+                axDigiLiveCore1.SetContextMenus(Constants.ConstStruct.OBJECTTYPE_CAMERA, 0); // Do not display Garmeria's context menu.
                 toolStripButtonEmailSnapShot.Enabled = true;
                 ShowOverlay(false);
                 base.Connect();
