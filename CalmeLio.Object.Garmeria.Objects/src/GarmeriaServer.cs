@@ -108,10 +108,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["Name"];
-                if (obj2 != null)
+                object propertyValue = this["Name"];
+                if (propertyValue != null)
                 {
-                    return (string) obj2;
+                    return (string) propertyValue;
                 }
                 return "";
             }
@@ -126,10 +126,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["Description"];
-                if (obj2 != null)
+                object propertyValue = this["Description"];
+                if (propertyValue != null)
                 {
-                    return (string) obj2;
+                    return (string) propertyValue;
                 }
                 return "";
             }
@@ -144,10 +144,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["Enabled"];
-                if (obj2 != null)
+                object propertyValue = this["Enabled"];
+                if (propertyValue != null)
                 {
-                    return (bool) obj2;
+                    return (bool) propertyValue;
                 }
                 return false;
             }
@@ -162,10 +162,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["IPAddress"];
-                if (obj2 != null)
+                object propertyValue = this["IPAddress"];
+                if (propertyValue != null)
                 {
-                    return (string) obj2;
+                    return (string) propertyValue;
                 }
                 return "";
             }
@@ -184,10 +184,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["LivePort"];
-                if (obj2 != null)
+                object propertyValue = this["LivePort"];
+                if (propertyValue != null)
                 {
-                    return (int) obj2;
+                    return (int) propertyValue;
                 }
                 return int.MinValue;
             }
@@ -205,10 +205,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["RemotePort"];
-                if (obj2 != null)
+                object propertyValue = this["RemotePort"];
+                if (propertyValue != null)
                 {
-                    return (int) obj2;
+                    return (int) propertyValue;
                 }
                 return int.MinValue;
             }
@@ -226,10 +226,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["AlarmPort"];
-                if (obj2 != null)
+                object propertyValue = this["AlarmPort"];
+                if (propertyValue != null)
                 {
-                    return (int) obj2;
+                    return (int) propertyValue;
                 }
                 return int.MinValue;
             }
@@ -244,10 +244,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["UserID"];
-                if (obj2 != null)
+                object propertyValue = this["UserID"];
+                if (propertyValue != null)
                 {
-                    return (string) obj2;
+                    return (string) propertyValue;
                 }
                 return "";
             }
@@ -265,10 +265,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["PollPeriod"];
-                if (obj2 != null)
+                object propertyValue = this["PollPeriod"];
+                if (propertyValue != null)
                 {
-                    return (int) obj2;
+                    return (int) propertyValue;
                 }
                 return int.MinValue;
             }
@@ -286,10 +286,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["CommFailDelay"];
-                if (obj2 != null)
+                object propertyValue = this["CommFailDelay"];
+                if (propertyValue != null)
                 {
-                    return (int) obj2;
+                    return (int) propertyValue;
                 }
                 return int.MinValue;
             }
@@ -308,10 +308,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["AdjustFrameRate"];
-                if (obj2 != null)
+                object propertyValue = this["AdjustFrameRate"];
+                if (propertyValue != null)
                 {
-                    return (Utilities.AdjustFrameRateEnum) obj2;
+                    return (Utilities.AdjustFrameRateEnum) propertyValue;
                 }
                 return (Utilities.AdjustFrameRateEnum) (-1);
             }
@@ -326,10 +326,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["IsAdjustFrameRate"];
-                if (obj2 != null)
+                object propertyValue = this["IsAdjustFrameRate"];
+                if (propertyValue != null)
                 {
-                    return (bool) obj2;
+                    return (bool) propertyValue;
                 }
                 return false;
             }
@@ -344,10 +344,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["CodecType"];
-                if (obj2 != null)
+                object propertyValue = this["CodecType"];
+                if (propertyValue != null)
                 {
-                    return (int) obj2;
+                    return (int) propertyValue;
                 }
                 return int.MinValue;
             }
@@ -362,10 +362,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["TimeSync"];
-                if (obj2 != null)
+                object propertyValue = this["TimeSync"];
+                if (propertyValue != null)
                 {
-                    return (bool) obj2;
+                    return (bool) propertyValue;
                 }
                 return false;
             }
@@ -383,10 +383,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["TimeSyncAt"];
-                if (obj2 != null)
+                object propertyValue = this["TimeSyncAt"];
+                if (propertyValue != null)
                 {
-                    return (int) obj2;
+                    return (int) propertyValue;
                 }
                 return int.MinValue;
             }
@@ -401,10 +401,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["AlarmRecordRate"];
-                if (obj2 != null)
+                object propertyValue = this["AlarmRecordRate"];
+                if (propertyValue != null)
                 {
-                    return (int) obj2;
+                    return (int) propertyValue;
                 }
                 return int.MinValue;
             }
@@ -422,10 +422,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["AlarmType"];
-                if (obj2 != null)
+                object propertyValue = this["AlarmType"];
+                if (propertyValue != null)
                 {
-                    return (ServerAlarmType) obj2;
+                    return (ServerAlarmType) propertyValue;
                 }
                 return ServerAlarmType.RaiseToAllCameras;
             }
@@ -440,10 +440,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["Commloss"];
-                if (obj2 != null)
+                object propertyValue = this["Commloss"];
+                if (propertyValue != null)
                 {
-                    return (bool) obj2;
+                    return (bool) propertyValue;
                 }
                 return false;
             }
@@ -461,10 +461,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["CommRestore"];
-                if (obj2 != null)
+                object propertyValue = this["CommRestore"];
+                if (propertyValue != null)
                 {
-                    return (bool) obj2;
+                    return (bool) propertyValue;
                 }
                 return false;
             }
@@ -505,10 +505,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["Domain"];
-                if (obj2 != null)
+                object propertyValue = this["Domain"];
+                if (propertyValue != null)
                 {
-                    return (string) obj2;
+                    return (string) propertyValue;
                 }
                 return "";
             }
@@ -523,10 +523,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["Template"];
-                if (obj2 != null)
+                object propertyValue = this["Template"];
+                if (propertyValue != null)
                 {
-                    return (bool) obj2;
+                    return (bool) propertyValue;
                 }
                 return false;
             }
@@ -544,10 +544,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["VideoServerAlarm"];
-                if (obj2 != null)
+                object propertyValue = this["VideoServerAlarm"];
+                if (propertyValue != null)
                 {
-                    return (VideoServerAlarm) obj2;
+                    return (VideoServerAlarm) propertyValue;
                 }
                 return VideoServerAlarm.Enabled;
             }
@@ -565,10 +565,10 @@ namespace CalmeLio.Object.Garmeria.Objects
         {
             get
             {
-                object obj2 = this["Online"];
-                if (obj2 != null)
+                object propertyValue = this["Online"];
+                if (propertyValue != null)
                 {
-                    return (bool) obj2;
+                    return (bool) propertyValue;
                 }
                 return false;
             }
